@@ -1,0 +1,16 @@
+using com.galvenex.EnumMetadata.Core.Attributes;
+
+namespace com.galvenex.EnumMetadata.Samples
+{
+    /// <summary>
+    /// Misconfigured sample: the output type is null, so there is no type to turn the JSON into.
+    /// </summary>
+    [EnumInfoSpecification(InfoModeOptions.Dynamic, typeof(EnumDynamicInfoAttribute), null)]
+    public enum MissingOutputTypeProperty
+    {
+        [EnumDynamicInfo("{\"Id\": 1, \"Code\":\"One\", \"Description\":\"One Description\"}")]
+        Value1 = 1,
+        [EnumDynamicInfo("{\"Id\": 2, \"Code\":\"Two\", \"Description\":\"Two Description\"}")]
+        Value2 = 2,
+    }
+}

@@ -1,0 +1,16 @@
+using com.galvenex.EnumMetadata.Core.Attributes;
+
+namespace com.galvenex.EnumMetadata.Samples
+{
+    /// <summary>
+    /// Deliberately faulty: it has no EnumInfoSpecification, although its fields carry dynamic
+    /// JSON.
+    /// </summary>
+    public enum MissingEnumInfoSpecification
+    {
+        [EnumDynamicInfo("{\"Id\": 1, \"Code\":\"One\", \"Description\":\"One Description\"}")]
+        Value1 = 1,
+        [EnumDynamicInfo("{\"Id\": 2, \"Code\":\"Two\", \"Description\":\"Two Description\"}")]
+        Value2 = 2
+    }
+}
