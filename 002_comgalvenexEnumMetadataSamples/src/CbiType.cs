@@ -5,7 +5,7 @@ namespace com.galvenex.EnumMetadata.Samples
     /// <summary>
     /// CBIType code table values.
     /// </summary>
-    [EnumInfoSpecification(InfoModeOptions.EmbeddedMetadataAttribute, typeof(CodeTableInfoAttribute), typeof(CodeTableInfoAttribute))]
+    [EnumInfoSpecification(InfoModeOptions.Static, typeof(CodeTableInfoAttribute), typeof(CodeTableInfoAttribute))]
     public enum CbiType
     {
         /// <summary>

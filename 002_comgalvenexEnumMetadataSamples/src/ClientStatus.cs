@@ -5,7 +5,7 @@ namespace com.galvenex.EnumMetadata.Samples
     /// <summary>
     /// The ClientStatus enumeration lists client statuses.
     /// </summary>
-    [EnumInfoSpecification(InfoModeOptions.DynamicMetadataAttribute, typeof(EnumDynamicInfoAttribute), typeof(ClientStatusInfo))]
+    [EnumInfoSpecification(InfoModeOptions.Dynamic, typeof(EnumDynamicInfoAttribute), typeof(ClientStatusInfo))]
     public enum ClientStatus
     {
         /// <summary>

@@ -5,7 +5,7 @@ namespace com.galvenex.EnumMetadata.Samples
     /// <summary>
     /// The HelpTopic enumeration lists the topics that can be displayed in help.
     /// </summary>
-    [EnumInfoSpecification(InfoModeOptions.EmbeddedMetadataAttribute, typeof(HelpTopicInfoAttribute), typeof(HelpTopicInfoAttribute))]
+    [EnumInfoSpecification(InfoModeOptions.Static, typeof(HelpTopicInfoAttribute), typeof(HelpTopicInfoAttribute))]
     public enum HelpTopic
     {
         [HelpTopicInfo("000", true, "Threepane")]

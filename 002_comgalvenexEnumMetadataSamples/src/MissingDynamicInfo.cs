@@ -4,7 +4,7 @@ namespace com.galvenex.EnumMetadata.Samples
     /// <summary>
     /// Enumeration with a value that lacks its dynamic info.
     /// </summary>
-    [EnumInfoSpecification(InfoModeOptions.DynamicMetadataAttribute, typeof(EnumDynamicInfoAttribute), typeof(ClientStatusInfo))]
+    [EnumInfoSpecification(InfoModeOptions.Dynamic, typeof(EnumDynamicInfoAttribute), typeof(ClientStatusInfo))]
     public enum MissingDynamicInfo
     {
         /// <summary>

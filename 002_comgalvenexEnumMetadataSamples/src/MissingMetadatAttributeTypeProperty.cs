@@ -4,7 +4,7 @@ namespace com.galvenex.EnumMetadata.Samples
     /// <summary>
     /// Enumeration whose info specification lacks the metadata attribute type.
     /// </summary>
-    [EnumInfoSpecification(InfoModeOptions.DynamicMetadataAttribute, null, typeof(ClientStatusInfo))]
+    [EnumInfoSpecification(InfoModeOptions.Dynamic, null, typeof(ClientStatusInfo))]
     public enum MissingMetadatAttributeTypeProperty
     {
         /// <summary>

@@ -4,7 +4,7 @@ namespace com.galvenex.EnumMetadata.Samples
     /// <summary>
     /// Enumeration whose info specification lacks the output type.
     /// </summary>
-    [EnumInfoSpecification(InfoModeOptions.DynamicMetadataAttribute, typeof(EnumDynamicInfoAttribute), null)]
+    [EnumInfoSpecification(InfoModeOptions.Dynamic, typeof(EnumDynamicInfoAttribute), null)]
     public enum MissingOutputTypeProperty
     {
         /// <summary>

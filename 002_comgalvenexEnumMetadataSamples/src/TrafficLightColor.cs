@@ -5,7 +5,7 @@ namespace com.galvenex.EnumMetadata.Samples
     /// <summary>
     /// The TrafficLightColor enumeration lists possible TrafficLight colors.
     /// </summary>
-    [EnumInfoSpecification(InfoModeOptions.DynamicMetadataAttribute, typeof(EnumDynamicInfoAttribute), typeof(TrafficLightColorInfo))]
+    [EnumInfoSpecification(InfoModeOptions.Dynamic, typeof(EnumDynamicInfoAttribute), typeof(TrafficLightColorInfo))]
     public enum TrafficLightColor
     {
         /// <summary>

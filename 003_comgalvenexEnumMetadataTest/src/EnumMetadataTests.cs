@@ -1,7 +1,7 @@
 using com.galvenex.EnumMetadata.Core;
 using com.galvenex.EnumMetadata.Core.Attributes;
 using com.galvenex.EnumMetadata.Samples;
-using Microsoft.VisualStudio.TestPlatform.UnitTestFramework;
+using Microsoft.VisualStudio.TestTools.UnitTesting;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -23,7 +23,7 @@ namespace com.galvenex.EnumMetadata.Test {
 
             // Act
             string actual =
-                CbiType.GeographicArea.Info<ICodeTableInfo>()
+                CbiType.GA.Info<ICodeTableInfo>()
                     .Description;
 
             // Assert
@@ -36,7 +36,7 @@ namespace com.galvenex.EnumMetadata.Test {
 
             // Act
             string actual =
-                HelpTopic.InCompanyAndCrossCompanySkins
+                HelpTopic.ConstructionView
                     .Info()
                     .Id;
 
@@ -50,7 +50,7 @@ namespace com.galvenex.EnumMetadata.Test {
 
             // Act
             int actual =
-                TrafficLightColor.Amber
+                TrafficLightColor.Yellow
                     .Info<ITrafficLightColorInfo>()
                     .Wavelength;
 
@@ -64,7 +64,7 @@ namespace com.galvenex.EnumMetadata.Test {
 
             // Act
             int actual =
-                TrafficLightColor.Amber
+                TrafficLightColor.Yellow
                     .Info<ITrafficLightColorInfo>()
                     .NTSBRegulations[1];
 
@@ -109,19 +109,19 @@ namespace com.galvenex.EnumMetadata.Test {
         [TestMethod]
         public void Info_EnumInfoSpecificationMissing_Failure() {
             // Arrange And Act
-            Assert.ThrowsException<InvalidOperationException>(() => MissingEnumInfoSpecification.Missing.Info<IClientStatusInfo>().Code);
+            Assert.ThrowsException<InvalidOperationException>(() => MissingEnumInfoSpecification.Value1.Info<IClientStatusInfo>().Code);
         }
 
         [TestMethod]
         public void Info_MissingMetadataAttributeTypeProperty_Failure() {
             // Arrange And Act
-            Assert.ThrowsException<ArgumentException>(() => MissingMetadatAttributeTypeProperty.Missing.Info<IClientStatusInfo>().Code);
+            Assert.ThrowsException<ArgumentException>(() => MissingMetadatAttributeTypeProperty.Value1.Info<IClientStatusInfo>().Code);
         }
 
         [TestMethod]
         public void Info_MissingOutputTypeProperty_Failure() {
             // Arrange And Act
-            Assert.ThrowsException<ArgumentException>(() => MissingOutputTypeProperty.Missing.Info<IClientStatusInfo>().Code);
+            Assert.ThrowsException<ArgumentException>(() => MissingOutputTypeProperty.Value1.Info<IClientStatusInfo>().Code);
         }
 
         /// <summary>
@@ -143,13 +143,13 @@ namespace com.galvenex.EnumMetadata.Test {
         [TestMethod]
         public void Info_InvalidInfoMode_Failure() {
             // Arrange And Act
-            Assert.ThrowsException<ArgumentException>(() => InvalidInfoMode.Invalid.Info<IClientStatusInfo>().Code);
+            Assert.ThrowsException<ArgumentException>(() => InvalidInfoMode.Value1.Info<IClientStatusInfo>().Code);
         }
 
         [TestMethod]
         public void Info_MissingDynamicInfoAttribute_Failure() {
             // Arrange And Act
-            Assert.ThrowsException<InvalidOperationException>(() => MissingDynamicInfo.Missing.Info<IClientStatusInfo>().Code);
+            Assert.ThrowsException<InvalidOperationException>(() => MissingDynamicInfo.Value1.Info<IClientStatusInfo>().Code);
         }
 
         #endregion Info Unit Tests
@@ -162,7 +162,7 @@ namespace com.galvenex.EnumMetadata.Test {
 
             // Act
             string actual =
-                CbiType.GeographicArea.InfoLax<CodeTableInfoAttribute>()
+                CbiType.GA.InfoLax<CodeTableInfoAttribute>()
                     .Description;
 
             // Assert
@@ -175,7 +175,7 @@ namespace com.galvenex.EnumMetadata.Test {
 
             // Act
             string actual =
-                HelpTopic.InCompanyAndCrossCompanySkins
+                HelpTopic.ConstructionView
                     .InfoLax()
                     .Id;
 
@@ -189,7 +189,7 @@ namespace com.galvenex.EnumMetadata.Test {
 
             // Act
             int actual =
-                TrafficLightColor.Amber
+                TrafficLightColor.Yellow
                     .InfoLax<TrafficLightColorInfo>()
                     .Wavelength;
 
@@ -203,7 +203,7 @@ namespace com.galvenex.EnumMetadata.Test {
 
             // Act
             int actual =
-                TrafficLightColor.Amber
+                TrafficLightColor.Yellow
                     .InfoLax<TrafficLightColorInfo>()
                     .NTSBRegulations[1];
 
@@ -243,13 +243,13 @@ namespace com.galvenex.EnumMetadata.Test {
         [TestMethod]
         public void InfoLax_EnumInfoSpecificationMissing_Failure() {
             // Arrange And Act
-            Assert.ThrowsException<InvalidOperationException>(() => MissingEnumInfoSpecification.Missing.InfoLax<ClientStatusInfo>().Code);
+            Assert.ThrowsException<InvalidOperationException>(() => MissingEnumInfoSpecification.Value1.InfoLax<ClientStatusInfo>().Code);
         }
 
         [TestMethod]
         public void InfoLax_MissingMetadataAttributeTypeProperty_Failure() {
             // Arrange And Act
-            Assert.ThrowsException<ArgumentException>(() => MissingMetadatAttributeTypeProperty.Missing.InfoLax<ClientStatusInfo>().Code);
+            Assert.ThrowsException<ArgumentException>(() => MissingMetadatAttributeTypeProperty.Value1.InfoLax<ClientStatusInfo>().Code);
         }
 
         /// <summary>
@@ -310,7 +310,7 @@ namespace com.galvenex.EnumMetadata.Test {
         [TestMethod]
         public void InfoLax_MissingOutputTypeProperty_Failure() {
             // Arrange And Act
-            Assert.ThrowsException<ArgumentException>(() => MissingOutputTypeProperty.Missing.InfoLax<ClientStatusInfo>().Code);
+            Assert.ThrowsException<ArgumentException>(() => MissingOutputTypeProperty.Value1.InfoLax<ClientStatusInfo>().Code);
         }
 
         /// <summary>
@@ -320,13 +320,13 @@ namespace com.galvenex.EnumMetadata.Test {
         [TestMethod]
         public void InfoLax_InvalidInfoMode_Failure() {
             // Arrange And Act
-            Assert.ThrowsException<ArgumentException>(() => InvalidInfoMode.Invalid.Info<IClientStatusInfo>().Code);
+            Assert.ThrowsException<ArgumentException>(() => InvalidInfoMode.Value1.Info<IClientStatusInfo>().Code);
         }
 
         [TestMethod]
         public void InfoLax_MissingDynamicInfoAttribute_Failure() {
             // Arrange And Act
-            Assert.ThrowsException<InvalidOperationException>(() => MissingDynamicInfo.Missing.Info<IClientStatusInfo>().Code);
+            Assert.ThrowsException<InvalidOperationException>(() => MissingDynamicInfo.Value1.Info<IClientStatusInfo>().Code);
         }
 
         #endregion InfoLax Unit Tests
@@ -336,7 +336,7 @@ namespace com.galvenex.EnumMetadata.Test {
         [TestMethod]
         public void GetEnumInstanceAttribute_Static_FullInputs_Success() {
             // Arrange
-            CbiType target = CbiType.UnreportedBusinessInterest;
+            CbiType target = CbiType.UBI;
 
             // Act
             ICodeTableInfo actual = (ICodeTableInfo)target.GetEnumInstanceAttribute(typeof(CodeTableInfoAttribute));
@@ -352,7 +352,7 @@ namespace com.galvenex.EnumMetadata.Test {
         [TestMethod]
         public void GetEnumInstanceAttribute_Static_FilledNullable_Success() {
             // Arrange
-            var input = new ClassWithNullableEnumProperty { Cbi = CbiType.UnreportedBusinessInterest };
+            var input = new ClassWithNullableEnumProperty { Cbi = CbiType.UBI };
 
             // Act
             ICodeTableInfo actual = (ICodeTableInfo)input.Cbi.GetEnumInstanceAttribute(typeof(CodeTableInfoAttribute));
@@ -382,7 +382,7 @@ namespace com.galvenex.EnumMetadata.Test {
         public void GetEnumInstanceAttribute_Static_NoSoughtType_Failure() {
             // Arrange And Act And Assert
             Assert.ThrowsException<ArgumentException>(() => {
-                var input = new ClassWithNullableEnumProperty { Cbi = CbiType.UnreportedBusinessInterest };
+                var input = new ClassWithNullableEnumProperty { Cbi = CbiType.UBI };
                 ICodeTableInfo actual = (ICodeTableInfo)input.Cbi.GetEnumInstanceAttribute(null);
             });
         }
@@ -440,7 +440,7 @@ namespace com.galvenex.EnumMetadata.Test {
         [TestMethod]
         public void GetEnumInstanceAttributeLax_Static_FullInputs_Success() {
             // Arrange
-            CbiType target = CbiType.UnreportedBusinessInterest;
+            CbiType target = CbiType.UBI;
 
             // Act
             ICodeTableInfo actual = (ICodeTableInfo)target.GetEnumInstanceAttributeLax(typeof(CodeTableInfoAttribute));
@@ -452,7 +452,7 @@ namespace com.galvenex.EnumMetadata.Test {
         [TestMethod]
         public void GetEnumInstanceAttributeLax_Static_FilledNullable_Success() {
             // Arrange
-            var input = new ClassWithNullableEnumProperty { Cbi = CbiType.UnreportedBusinessInterest };
+            var input = new ClassWithNullableEnumProperty { Cbi = CbiType.UBI };
 
             // Act
             ICodeTableInfo actual = (ICodeTableInfo)input.Cbi.GetEnumInstanceAttributeLax(typeof(CodeTableInfoAttribute));
@@ -496,7 +496,7 @@ namespace com.galvenex.EnumMetadata.Test {
         public void GetEnumInstanceAttributeLax_Static_NoSoughtType_Failure() {
             // Arrange And Act And Assert
             Assert.ThrowsException<ArgumentException>(() => {
-                var input = new ClassWithNullableEnumProperty { Cbi = CbiType.UnreportedBusinessInterest };
+                var input = new ClassWithNullableEnumProperty { Cbi = CbiType.UBI };
                 ICodeTableInfo actual = (ICodeTableInfo)input.Cbi.GetEnumInstanceAttributeLax(null);
             });
         }
@@ -575,7 +575,7 @@ namespace com.galvenex.EnumMetadata.Test {
         [TestMethod]
         public void GetEnumInstance_Int_Success() {
             // Arrange And Act
-            Assert.AreEqual(expected: CbiType.UnreportedBusinessInterest, actual: EnumMetadataHelper.GetEnumInstance<CbiType>(8));
+            Assert.AreEqual(expected: CbiType.UBI, actual: EnumMetadataHelper.GetEnumInstance<CbiType>(8));
         }
 
         /// <summary>
@@ -679,7 +679,7 @@ namespace com.galvenex.EnumMetadata.Test {
 
             // Assert
             Assert.AreEqual(expected: 1, actual: actual.Count());
-            Assert.AreEqual(expected: CbiType.Inland, actual: actual.First());
+            Assert.AreEqual(expected: CbiType.NL, actual: actual.First());
         }
 
         /// <summary>
@@ -698,8 +698,8 @@ namespace com.galvenex.EnumMetadata.Test {
 
             // Assert
             Assert.AreEqual(expected: 3, actual: actual.Count());
-            Assert.AreEqual(expected: HelpTopic.CrossCompanySkinOnly, actual: actual.ElementAt(1));
-            Assert.AreEqual(expected: HelpTopic.SharedContent, actual: actual.ElementAt(2));
+            Assert.AreEqual(expected: HelpTopic.AccountView, actual: actual.ElementAt(1));
+            Assert.AreEqual(expected: HelpTopic.LocationsView, actual: actual.ElementAt(2));
         }
 
         [TestMethod]
@@ -732,7 +732,7 @@ namespace com.galvenex.EnumMetadata.Test {
 
             // Assert
             string value =
-                actual.Single(kvp => kvp.Key == CbiType.UnreportedBusinessInterest)
+                actual.Single(kvp => kvp.Key == CbiType.UBI)
                     .Value;
 
             Assert.AreEqual(expected: "Unreported Business Interest", actual: value);
@@ -760,12 +760,12 @@ namespace com.galvenex.EnumMetadata.Test {
 
             // Assert
             string value =
-                actual.Single(kvp => kvp.Key == HelpTopic.InCompanySkinOnly)
+                actual.Single(kvp => kvp.Key == HelpTopic.EngineeringView)
                     .Value;
 
             Assert.AreEqual(expected: 2, actual: actual.Count);
             // The first key is checked to show the output order follows the input sequence.
-            Assert.AreEqual(expected: HelpTopic.InCompanySkinOnly, actual: actual.ElementAt(0).Key);
+            Assert.AreEqual(expected: HelpTopic.EngineeringView, actual: actual.ElementAt(0).Key);
             // Id is a string on the help topic info, so "101" is compared as text.
             Assert.AreEqual(expected: "101", actual: value);
         }
@@ -797,11 +797,11 @@ namespace com.galvenex.EnumMetadata.Test {
             Expression<Func<bool>> isColorBlindSelector =
                 () => new TrafficLightColorInfo().IsColorBlind;
 
-            // isMatched is named at the call to mark it as the value compared with the selected
+            // valueToMatch is named at the call to mark it as the value compared with the selected
             // member, not a flag on the search.
             IEnumerable<TrafficLightColor> sut =
                 EnumMetadataHelper.FindEnumInstances<TrafficLightColor, ITrafficLightColorInfo, bool>(
-                isColorBlindSelector, isMatched: true);
+                isColorBlindSelector, valueToMatch: true);
 
             Expression<Func<string>> intendedActionSelector =
                 () => new TrafficLightColorInfo().IntendedAction;

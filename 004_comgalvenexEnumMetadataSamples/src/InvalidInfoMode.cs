@@ -3,10 +3,10 @@ using com.galvenex.EnumMetadata.Core.Attributes;
 namespace com.galvenex.EnumMetadata.Samples
 {
     /// <summary>
-    /// Misconfigured sample: InfoModeOptions.None is used to show the error handling for an invalid
+    /// Misconfigured sample: the undefined mode 0 is used to show the error handling for an invalid
     /// mode.
     /// </summary>
-    [EnumInfoSpecification(InfoModeOptions.None, typeof(EnumDynamicInfoAttribute), typeof(ClientStatusInfo))]
+    [EnumInfoSpecification((InfoModeOptions)0, typeof(EnumDynamicInfoAttribute), typeof(ClientStatusInfo))]
     public enum InvalidInfoMode
     {
         [EnumDynamicInfo("{\"Id\": 1, \"Code\":\"One\", \"Description\":\"One Description\"}")]

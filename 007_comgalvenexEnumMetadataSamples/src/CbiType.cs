@@ -6,7 +6,7 @@ namespace com.galvenex.EnumMetadata.Samples
     /// The same attribute type is both the info source and the output, so values come straight from
     /// the field attributes.
     /// </summary>
-    [EnumInfoSpecification(InfoModeOptions.Codetable, typeof(CodeTableInfoAttribute), typeof(CodeTableInfoAttribute))]
+    [EnumInfoSpecification(InfoModeOptions.Static, typeof(CodeTableInfoAttribute), typeof(CodeTableInfoAttribute))]
     public enum CbiType
     {
         /// <summary>

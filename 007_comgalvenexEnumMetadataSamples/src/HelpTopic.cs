@@ -5,7 +5,7 @@ namespace com.galvenex.EnumMetadata.Samples
     /// <summary>
     /// HelpTopic has no zero member, so the default value 0 has no attribute.
     /// </summary>
-    [EnumInfoSpecification(InfoModeOptions.Codetable, typeof(HelpTopicInfoAttribute), typeof(HelpTopicInfoAttribute))]
+    [EnumInfoSpecification(InfoModeOptions.Static, typeof(HelpTopicInfoAttribute), typeof(HelpTopicInfoAttribute))]
     public enum HelpTopic
     {
         [HelpTopicInfo("000", true, "Threepane")]

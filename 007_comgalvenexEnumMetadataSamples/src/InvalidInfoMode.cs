@@ -2,9 +2,9 @@ using com.galvenex.EnumMetadata.Core.Attributes;
 
 namespace com.galvenex.EnumMetadata.Samples {
     /// <summary>
-    /// Deliberately faulty: Reserved is used as the mode, to test how an invalid mode is reported.
+    /// Deliberately faulty: the undefined mode 0 is used, to test how an invalid mode is reported.
     /// </summary>
-    [EnumInfoSpecification(InfoModeOptions.Reserved, typeof(EnumDynamicInfoAttribute), typeof(ClientStatusInfo))]
+    [EnumInfoSpecification((InfoModeOptions)0, typeof(EnumDynamicInfoAttribute), typeof(ClientStatusInfo))]
     public enum InvalidInfoMode {
         [EnumDynamicInfo("{\"Id\": 1, \"Code\":\"One\", \"Description\":\"One Description\"}")]
         Value1 = 1,

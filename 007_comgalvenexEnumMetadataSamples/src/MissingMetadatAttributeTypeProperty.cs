@@ -5,7 +5,7 @@ namespace com.galvenex.EnumMetadata.Samples {
     /// Deliberately faulty: the info attribute type is explicitly null, to test that missing
     /// property.
     /// </summary>
-    [EnumInfoSpecification(InfoModeOptions.Dynamic, InfoType: null, OutputType: typeof(ClientStatusInfo))]
+    [EnumInfoSpecification(InfoModeOptions.Dynamic, null, typeof(ClientStatusInfo))]
     public enum MissingMetadatAttributeTypeProperty {
         [EnumDynamicInfo("{\"Id\": 1, \"Code\":\"One\", \"Description\":\"One Description\"}")]
         Value1 = 1,

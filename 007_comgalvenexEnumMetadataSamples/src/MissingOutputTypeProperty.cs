@@ -2,9 +2,9 @@ using com.galvenex.EnumMetadata.Core.Attributes;
 
 namespace com.galvenex.EnumMetadata.Samples {
     /// <summary>
-    /// Deliberately faulty: only two arguments are given, so no output type is specified.
+    /// Deliberately faulty: the output type is null, so no output type is specified.
     /// </summary>
-    [EnumInfoSpecification(InfoModeOptions.Dynamic, typeof(EnumDynamicInfoAttribute))]
+    [EnumInfoSpecification(InfoModeOptions.Dynamic, typeof(EnumDynamicInfoAttribute), null)]
     public enum MissingOutputTypeProperty {
         [EnumDynamicInfo("{\"Id\": 1, \"Code\":\"One\", \"Description\":\"One Description\"}")]
         Value1 = 1,

@@ -89,7 +89,7 @@ namespace com.galvenex.EnumMetadata.Core
         /// Throws on null arguments; a value with no named member has no declared field and ends in
         /// an ArgumentException further down.
         /// </summary>
-        public static object GetEnumInstanceAttribute(Enum enumInstance, Type soughtAttributeType)
+        public static object GetEnumInstanceAttribute(this Enum enumInstance, Type soughtAttributeType)
         {
             if ((enumInstance == null) || (soughtAttributeType == null))
             {
@@ -106,7 +106,7 @@ namespace com.galvenex.EnumMetadata.Core
         /// Falls back to a fresh instance of the sought type, which therefore needs a public
         /// parameterless constructor.
         /// </summary>
-        public static object GetEnumInstanceAttributeLax(Enum enumInstance, Type soughtAttributeType)
+        public static object GetEnumInstanceAttributeLax(this Enum enumInstance, Type soughtAttributeType)
         {
             object attribute = null;
 
@@ -169,7 +169,7 @@ namespace com.galvenex.EnumMetadata.Core
         /// T must be an enum type and S the exact property type of I; a null property value never
         /// matches, even when valueToMatch is null.
         /// </summary>
-        public static IEnumerable<T> FindEnumInstances<T, I, S>(Expression<Func<S>> field, S valueToMatch) where I : class
+        public static IEnumerable<T> FindEnumInstances<T, I, S>(this Expression<Func<S>> field, S valueToMatch) where I : class
         {
             List<T> retList;
             string fieldName;
@@ -216,7 +216,7 @@ namespace com.galvenex.EnumMetadata.Core
             return retList;
         }
 
-        public static List<KeyValuePair<T, string>> ExtractEnumList<T, I, S>(Expression<Func<S>> nameField) where I : class
+        public static List<KeyValuePair<T, string>> ExtractEnumList<T, I, S>(this Expression<Func<S>> nameField) where I : class
         {
             // The cast works because Enum.GetValues returns an array typed as T[] for enum type T.
             var entityValueMemberInfos = (IEnumerable<T>)Enum.GetValues(typeof(T));
@@ -224,7 +224,7 @@ namespace com.galvenex.EnumMetadata.Core
             return ret;
         }
 
-        public static List<KeyValuePair<T, string>> ExtractEnumList<T, I, S>(Expression<Func<S>> nameField, IEnumerable<T> enumInstances) where I : class
+        public static List<KeyValuePair<T, string>> ExtractEnumList<T, I, S>(this Expression<Func<S>> nameField, IEnumerable<T> enumInstances) where I : class
         {
             var foundChartDatasetTypes = new List<KeyValuePair<T, string>>();
             var fieldName = ReflectionUtil.GetProperty(nameField).Name;

@@ -18,12 +18,12 @@ namespace com.galvenex.EnumMetadata.Test {
         public void Info_StaticEnum_Generic_Success() {
             // The strict form is typed on the interface, while the lax form in later tests is
             // typed on a concrete class it can create with defaults.
-            Assert.AreEqual("Geographic Area",EnumMetadataHelper.Info<ICodeTableInfo>(CbiType.GeographicArea).Description);
+            Assert.AreEqual("Geographic Area",EnumMetadataHelper.Info<ICodeTableInfo>(CbiType.GA).Description);
         }
 
         [TestMethod]
         public void Info_StaticEnum_StronglyTypedHelper_Success() {
-            Assert.AreEqual("102",HelpTopic.FileLayouts.Info().Id);
+            Assert.AreEqual("102",HelpTopic.ConstructionView.Info().Id);
         }
 
         [TestMethod]
@@ -51,7 +51,7 @@ namespace com.galvenex.EnumMetadata.Test {
         public void Info_EnumInfoSpecificationMissing_Failure() {
             // Info throws InvalidOperationException when the enum type carries no info
             // specification, before any member is read.
-            Assert.AreEqual("One",EnumMetadataHelper.Info<IClientStatusInfo>(MissingEnumInfoSpecification.Second).Code);
+            Assert.AreEqual("One",EnumMetadataHelper.Info<IClientStatusInfo>(MissingEnumInfoSpecification.Value1).Code);
         }
 
         [TestMethod]
@@ -59,13 +59,13 @@ namespace com.galvenex.EnumMetadata.Test {
         public void Info_MissingMetadataAttributeTypeProperty_Failure() {
             // An info specification that lacks the metadata attribute type is treated as a bad
             // argument, hence ArgumentException rather than InvalidOperationException.
-            Assert.AreEqual("One",EnumMetadataHelper.Info<IClientStatusInfo>(MissingMetadatAttributeTypeProperty.Second).Code);
+            Assert.AreEqual("One",EnumMetadataHelper.Info<IClientStatusInfo>(MissingMetadatAttributeTypeProperty.Value1).Code);
         }
 
         [TestMethod]
         [ExpectedException(typeof(ArgumentException))]
         public void Info_MissingOutputTypeProperty_Failure() {
-            Assert.AreEqual("One",EnumMetadataHelper.Info<IClientStatusInfo>(MissingOutputTypeProperty.Second).Code);
+            Assert.AreEqual("One",EnumMetadataHelper.Info<IClientStatusInfo>(MissingOutputTypeProperty.Value1).Code);
         }
 
         [TestMethod]
@@ -81,23 +81,23 @@ namespace com.galvenex.EnumMetadata.Test {
         [TestMethod]
         [ExpectedException(typeof(ArgumentException))]
         public void Info_InvalidInfoMode_Failure() {
-            Assert.AreEqual("One",EnumMetadataHelper.Info<IClientStatusInfo>(InvalidInfoMode.Second).Code);
+            Assert.AreEqual("One",EnumMetadataHelper.Info<IClientStatusInfo>(InvalidInfoMode.Value1).Code);
         }
 
         [TestMethod]
         [ExpectedException(typeof(InvalidOperationException))]
         public void Info_MissingDynamicInfoAttribute_Failure() {
-            Assert.AreEqual("One",EnumMetadataHelper.Info<IClientStatusInfo>(MissingDynamicInfo.Second).Code);
+            Assert.AreEqual("One",EnumMetadataHelper.Info<IClientStatusInfo>(MissingDynamicInfo.Value1).Code);
         }
 
         [TestMethod]
         public void InfoLax_StaticEnum_Generic_Success() {
-            Assert.AreEqual("Geographic Area",EnumMetadataHelper.InfoLax<CodeTableInfoAttribute>(CbiType.GeographicArea).Description);
+            Assert.AreEqual("Geographic Area",EnumMetadataHelper.InfoLax<CodeTableInfoAttribute>(CbiType.GA).Description);
         }
 
         [TestMethod]
         public void InfoLax_StaticEnum_StronglyTypedHelper_Success() {
-            Assert.AreEqual("102",HelpTopic.FileLayouts.InfoLax().Id);
+            Assert.AreEqual("102",HelpTopic.ConstructionView.InfoLax().Id);
         }
 
         [TestMethod]
@@ -125,13 +125,13 @@ namespace com.galvenex.EnumMetadata.Test {
         public void InfoLax_EnumInfoSpecificationMissing_Failure() {
             // Leniency does not cover a missing info specification; the lax form fails the same
             // way as the strict one.
-            Assert.AreEqual("One",EnumMetadataHelper.InfoLax<ClientStatusInfo>(MissingEnumInfoSpecification.Second).Code);
+            Assert.AreEqual("One",EnumMetadataHelper.InfoLax<ClientStatusInfo>(MissingEnumInfoSpecification.Value1).Code);
         }
 
         [TestMethod]
         [ExpectedException(typeof(ArgumentException))]
         public void InfoLax_MissingMetadataAttributeTypeProperty_Failure() {
-            Assert.AreEqual("One",EnumMetadataHelper.InfoLax<ClientStatusInfo>(MissingMetadatAttributeTypeProperty.Second).Code);
+            Assert.AreEqual("One",EnumMetadataHelper.InfoLax<ClientStatusInfo>(MissingMetadatAttributeTypeProperty.Value1).Code);
         }
 
         [TestMethod]
@@ -174,24 +174,24 @@ namespace com.galvenex.EnumMetadata.Test {
         [TestMethod]
         [ExpectedException(typeof(ArgumentException))]
         public void InfoLax_MissingOutputTypeProperty_Failure() {
-            Assert.AreEqual("One",EnumMetadataHelper.InfoLax<ClientStatusInfo>(MissingOutputTypeProperty.Second).Code);
+            Assert.AreEqual("One",EnumMetadataHelper.InfoLax<ClientStatusInfo>(MissingOutputTypeProperty.Value1).Code);
         }
 
         [TestMethod]
         [ExpectedException(typeof(ArgumentException))]
         public void InfoLax_InvalidInfoMode_Failure() {
-            Assert.AreEqual("One",EnumMetadataHelper.Info<IClientStatusInfo>(InvalidInfoMode.Second).Code);
+            Assert.AreEqual("One",EnumMetadataHelper.Info<IClientStatusInfo>(InvalidInfoMode.Value1).Code);
         }
 
         [TestMethod]
         [ExpectedException(typeof(InvalidOperationException))]
         public void InfoLax_MissingDynamicInfoAttribute_Failure() {
-            Assert.AreEqual("One",EnumMetadataHelper.Info<IClientStatusInfo>(MissingDynamicInfo.Second).Code);
+            Assert.AreEqual("One",EnumMetadataHelper.Info<IClientStatusInfo>(MissingDynamicInfo.Value1).Code);
         }
 
         [TestMethod]
         public void GetEnumInstanceAttribute_Static_FullInputs_Success() {
-            var cbi           = CbiType.Description;
+            var cbi           = CbiType.UBI;
             // The static form reads a real attribute declared on the member, so the result can be
             // cast straight to the info interface.
             var c             = (ICodeTableInfo)EnumMetadataHelper.GetEnumInstanceAttribute(cbi,typeof(CodeTableInfoAttribute));
@@ -201,7 +201,7 @@ namespace com.galvenex.EnumMetadata.Test {
 
         [TestMethod]
         public void GetEnumInstanceAttribute_Static_FilledNullable_Success() {
-            var c0 = new ClassWithNullableEnumProperty { Cbi = CbiType.Description };
+            var c0 = new ClassWithNullableEnumProperty { Cbi = CbiType.UBI };
             var c1 = (ICodeTableInfo)EnumMetadataHelper.GetEnumInstanceAttribute(c0.Cbi,typeof(CodeTableInfoAttribute));
 
             Assert.AreEqual(c1.MappedId,8);
@@ -219,7 +219,7 @@ namespace com.galvenex.EnumMetadata.Test {
         [TestMethod]
         [ExpectedException(typeof(ArgumentException))]
         public void GetEnumInstanceAttribute_Static_NoSoughtType_Failure() {
-            var c0 = new ClassWithNullableEnumProperty { Cbi = CbiType.Description };
+            var c0 = new ClassWithNullableEnumProperty { Cbi = CbiType.UBI };
             // Without an attribute type to look for, both strict and lax forms throw; leniency
             // covers missing values, not missing arguments.
             var c1 = (ICodeTableInfo)EnumMetadataHelper.GetEnumInstanceAttribute(c0.Cbi,null);
@@ -258,7 +258,7 @@ namespace com.galvenex.EnumMetadata.Test {
         
         [TestMethod]
         public void GetEnumInstanceAttributeLax_Static_FullInputs_Success() {
-            var cbi           = CbiType.Description;
+            var cbi           = CbiType.UBI;
             var c             = (ICodeTableInfo)EnumMetadataHelper.GetEnumInstanceAttributeLax(cbi,typeof(CodeTableInfoAttribute));
 
             Assert.AreEqual(c.MappedId,8);
@@ -266,7 +266,7 @@ namespace com.galvenex.EnumMetadata.Test {
 
         [TestMethod]
         public void GetEnumInstanceAttributeLax_Static_FilledNullable_Success() {
-            var c0            = new ClassWithNullableEnumProperty { Cbi = CbiType.Description };
+            var c0            = new ClassWithNullableEnumProperty { Cbi = CbiType.UBI };
             var c1            = (ICodeTableInfo)EnumMetadataHelper.GetEnumInstanceAttributeLax(c0.Cbi,typeof(CodeTableInfoAttribute));
 
             Assert.AreEqual(c1.MappedId,8);
@@ -298,7 +298,7 @@ namespace com.galvenex.EnumMetadata.Test {
         [TestMethod]
         [ExpectedException(typeof(ArgumentException))]
         public void GetEnumInstanceAttributeLax_Static_NoSoughtType_Failure() {
-            var c0            = new ClassWithNullableEnumProperty { Cbi = CbiType.Description };
+            var c0            = new ClassWithNullableEnumProperty { Cbi = CbiType.UBI };
             var c1            = (ICodeTableInfo)EnumMetadataHelper.GetEnumInstanceAttributeLax(c0.Cbi,null);
         }
 
@@ -344,7 +344,7 @@ namespace com.galvenex.EnumMetadata.Test {
         
         [TestMethod]
         public void GetEnumInstance_Int_Success() {
-            Assert.AreEqual(CbiType.Description,EnumMetadataHelper.GetEnumInstance<CbiType>((int)CbiType.Description));
+            Assert.AreEqual(CbiType.UBI,EnumMetadataHelper.GetEnumInstance<CbiType>((int)CbiType.UBI));
         }
 
         [TestMethod]
@@ -382,12 +382,12 @@ namespace com.galvenex.EnumMetadata.Test {
         [TestMethod]
         public void FindEnumInstances_DynamicEnum_MultipleMatch_Success() {
             // Two ClientStatus members have IsMapped true; the assertions below also rely on the
-            // results coming back in this order, Active before InActive.
+            // results coming back in this order, Active before Inactive.
             var matchingEnums = EnumMetadataHelper.FindEnumInstances<ClientStatus,IClientStatusInfo,bool>(() => new ClientStatusInfo().IsMapped,true);
 
             Assert.AreEqual(2,matchingEnums.Count());
             Assert.AreEqual(ClientStatus.Active,    matchingEnums.ElementAt(0));
-            Assert.AreEqual(ClientStatus.InActive,  matchingEnums.ElementAt(1));
+            Assert.AreEqual(ClientStatus.Inactive,  matchingEnums.ElementAt(1));
         }
 
         [TestMethod]
@@ -405,7 +405,7 @@ namespace com.galvenex.EnumMetadata.Test {
             var matchingEnums = EnumMetadataHelper.FindEnumInstances<CbiType,ICodeTableInfo,string>(() => new CodeTableInfoAttribute().MappedCode,"NL");
 
             Assert.AreEqual(1,matchingEnums.Count());
-            Assert.AreEqual(CbiType.GeographicArea,matchingEnums.First());
+            Assert.AreEqual(CbiType.NL,matchingEnums.First());
         }
 
         [TestMethod]
@@ -415,8 +415,8 @@ namespace com.galvenex.EnumMetadata.Test {
             Assert.AreEqual(3,matchingEnums.Count());
             // Three HelpTopic members are cross-company; only positions 1 and 2 are pinned here,
             // so position 0 may be any of the three as long as the other two follow.
-            Assert.AreEqual(HelpTopic.BalanceBasedForms,matchingEnums.ElementAt(1));
-            Assert.AreEqual(HelpTopic.ManageFiles,      matchingEnums.ElementAt(2));
+            Assert.AreEqual(HelpTopic.AccountView,  matchingEnums.ElementAt(1));
+            Assert.AreEqual(HelpTopic.LocationsView,matchingEnums.ElementAt(2));
         }
 
         [TestMethod]
@@ -436,7 +436,7 @@ namespace com.galvenex.EnumMetadata.Test {
             var eList = EnumMetadataHelper.ExtractEnumList<CbiType,ICodeTableInfo,string>(f);
             // Single throws if the list holds the key twice or not at all, so this also checks
             // each member appears once.
-            string              e   = eList.Where(kvp => kvp.Key == CbiType.Description).Single().Value;
+            string              e   = eList.Where(kvp => kvp.Key == CbiType.UBI).Single().Value;
 
             Assert.AreEqual("Unreported Business Interest",e);
         }
@@ -450,12 +450,12 @@ namespace com.galvenex.EnumMetadata.Test {
             // Passing the matched members restricts the list to them, so it holds 2 entries
             // instead of one per HelpTopic member.
             var eList         = EnumMetadataHelper.ExtractEnumList<HelpTopic,IHelpTopicInfo,string>(() => new HelpTopicInfoAttribute().Id,matchingEnums);
-            string              e   = eList.Where(kvp => kvp.Key == HelpTopic.BalanceBasedForms).Single().Value;
+            string              e   = eList.Where(kvp => kvp.Key == HelpTopic.EngineeringView).Single().Value;
 
             Assert.AreEqual(2,eList.Count);
-            // The extracted list keeps the order of the supplied members, with BalanceBasedForms
+            // The extracted list keeps the order of the supplied members, with EngineeringView
             // first.
-            Assert.AreEqual(HelpTopic.BalanceBasedForms,eList.ElementAt(0).Key);
+            Assert.AreEqual(HelpTopic.EngineeringView,eList.ElementAt(0).Key);
             Assert.AreEqual("101",e);
         }
 
@@ -479,6 +479,22 @@ namespace com.galvenex.EnumMetadata.Test {
             Assert.AreEqual(1,eList.Count);
             Assert.AreEqual(TrafficLightColor.Green,eList.ElementAt(0).Key);
             Assert.AreEqual("Proceed",e);
+        }
+
+        [TestMethod]
+        public void EnumMetadataDemo_RunAll_PrintsResults() {
+            var consoleOut = Console.Out;
+            var output     = new System.IO.StringWriter();
+            Console.SetOut(output);
+            try {
+                Demo.EnumMetadataDemo.RunAll();
+            } finally {
+                Console.SetOut(consoleOut);
+            }
+
+            StringAssert.Contains(output.ToString(),"Result = Geographic Area");
+            StringAssert.Contains(output.ToString(),"First Match = Red");
+            StringAssert.Contains(output.ToString(),"Display Value of First Match = 101");
         }
 
         /// <summary>

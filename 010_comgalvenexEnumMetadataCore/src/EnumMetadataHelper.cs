@@ -78,7 +78,7 @@ namespace com.galvenex.EnumMetadata.Core
             }
             return info;
         }
-        public static object GetEnumInstanceAttribute(Enum enumInstance, Type soughtAttributeType)
+        public static object GetEnumInstanceAttribute(this Enum enumInstance, Type soughtAttributeType)
         {
             if (enumInstance == null || soughtAttributeType == null)
             {
@@ -92,7 +92,7 @@ namespace com.galvenex.EnumMetadata.Core
 
             return attribute;
         }
-        public static object GetEnumInstanceAttributeLax(Enum enumInstance, Type soughtAttributeType)
+        public static object GetEnumInstanceAttributeLax(this Enum enumInstance, Type soughtAttributeType)
         {
             object result = null;
             if (soughtAttributeType == null)
@@ -256,7 +256,7 @@ namespace com.galvenex.EnumMetadata.Core
             }
             object result = null;
             // Inherited attributes are not searched; with several matches the first is taken.
-            IEnumerable<Attribute> attributes = decoratedMember.GetCustomAttributes(soughtAttributeType, false);
+            IEnumerable<Attribute> attributes = (IEnumerable<Attribute>)decoratedMember.GetCustomAttributes(soughtAttributeType, false);
             if (attributes.Count() > 0) { result = attributes.First(); }
             return result;
         }
