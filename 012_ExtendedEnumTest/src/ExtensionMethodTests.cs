@@ -4,7 +4,7 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
-using com.galvenex.EnumMetadata;
+using com.galvenex.ExtendedEnum;
 using com.galvenex.EnumMetadata.Samples;
 
 namespace ExtendedEnumTest
@@ -24,7 +24,7 @@ namespace ExtendedEnumTest
         {
             // The generic form needs the metadata interface stated explicitly; the parameterless
             // Info() form below relies on a per-enum helper instead.
-            string cbiTypeDescription = CbiType.AM.Info<ICodeTableInfo>().Description;
+            string cbiTypeDescription = CbiType.GA.Info<ICodeTableInfo>().Description;
 
             Assert.AreEqual("Geographic Area", cbiTypeDescription);
         }
@@ -32,7 +32,7 @@ namespace ExtendedEnumTest
         [TestMethod]
         public void Info_StaticEnum_StronglyTypedHelper_Success()
         {
-            string helpTopicId = HelpTopic.Documentation_Column.Info().Id;
+            string helpTopicId = HelpTopic.ConstructionView.Info().Id;
 
             Assert.AreEqual("102", helpTopicId);
         }
@@ -65,9 +65,9 @@ namespace ExtendedEnumTest
         [TestMethod]
         public void Info_DynamicEnum_StronglyTypedHelper_Success()
         {
-            string clientStatusDescription = ClientStatus.Inactive.Info().Description;
+            string clientStatusDescription = ClientStatus.Active.Info().Description;
 
-            // The expected description for Inactive is "Active Status"; it is taken from the
+            // The expected description for Active is "Active Status"; it is taken from the
             // enum's metadata, not from the member name.
             Assert.AreEqual("Active Status", clientStatusDescription);
         }
@@ -83,7 +83,7 @@ namespace ExtendedEnumTest
             // Reading Code is what triggers the lookup; the InvalidOperationException must come
             // from the Info call, so the assertion itself is never evaluated.
             Assert.AreEqual("One",
-                            MissingEnumInfoSpecification.ErrorDueToMissingEnumInfoSpecification.Info<IClientStatusInfo>().Code);
+                            MissingEnumInfoSpecification.Value1.Info<IClientStatusInfo>().Code);
         }
 
         /// <summary>
@@ -97,7 +97,7 @@ namespace ExtendedEnumTest
             // The expected ArgumentException must be raised while resolving metadata for this
             // value, before Code is read or compared.
             Assert.AreEqual("One",
-                            MissingMetadatAttributeTypeProperty.ErrorDueToMissingEnumInfoSpecification.Info<IClientStatusInfo>().Code);
+                            MissingMetadatAttributeTypeProperty.Value1.Info<IClientStatusInfo>().Code);
         }
 
         /// <summary>
@@ -109,7 +109,7 @@ namespace ExtendedEnumTest
         public void Info_MissingOutputTypeProperty_Failure()
         {
             Assert.AreEqual("One",
-                            MissingOutputTypeProperty.ErrorDueToMissingEnumInfoSpecification.Info<IClientStatusInfo>().Code);
+                            MissingOutputTypeProperty.Value1.Info<IClientStatusInfo>().Code);
         }
 
         /// <summary>
@@ -137,7 +137,7 @@ namespace ExtendedEnumTest
         public void Info_InvalidInfoMode_Failure()
         {
             Assert.AreEqual("One",
-                            InvalidInfoMode.ErrorDueToInvalidInfoMode.Info<IClientStatusInfo>().Code);
+                            InvalidInfoMode.Value1.Info<IClientStatusInfo>().Code);
         }
         /// <summary>
         /// This unit test is very similar to the unit test for 
@@ -148,7 +148,7 @@ namespace ExtendedEnumTest
         public void Info_MissingDynamicInfoAttribute_Failure()
         {
             Assert.AreEqual("One",
-                            MissingDynamicInfo.ErrorDueToMissingDyanmicInfoEnum.Info<IClientStatusInfo>().Code);
+                            MissingDynamicInfo.Value1.Info<IClientStatusInfo>().Code);
         }
         #endregion
 
@@ -158,7 +158,7 @@ namespace ExtendedEnumTest
         {
             CbiType highRiskCbiType = EnumExtensions.GetEnumInstance<CbiType>(8);
 
-            Assert.AreEqual(CbiType.M, highRiskCbiType);
+            Assert.AreEqual(CbiType.UBI, highRiskCbiType);
         }
 
         /// <summary>
@@ -170,7 +170,7 @@ namespace ExtendedEnumTest
         {
             // The assertion is never reached; the test passes only if the conversion throws.
             CbiType badCast = EnumExtensions.GetEnumInstance<CbiType>(1000);
-            Assert.AreEqual(CbiType.M, badCast);
+            Assert.AreEqual(CbiType.UBI, badCast);
         }
 
         [TestMethod]
@@ -211,11 +211,11 @@ namespace ExtendedEnumTest
 
             var matchingClientStatusesThatAreMapped = EnumExtensions.FindEnumInstances<ClientStatus, IClientStatusInfo, bool>(havingFunc, true);
 
-            // The order of results follows the enum's value order, so Inactive is expected at
-            // index 0 and Suspended at index 1.
+            // The order of results follows the enum's value order, so Active is expected at
+            // index 0 and Inactive at index 1.
             Assert.AreEqual(2, matchingClientStatusesThatAreMapped.Count());
-            Assert.AreEqual(ClientStatus.Inactive, matchingClientStatusesThatAreMapped.ElementAt(0));
-            Assert.AreEqual(ClientStatus.Suspended, matchingClientStatusesThatAreMapped.ElementAt(1));
+            Assert.AreEqual(ClientStatus.Active, matchingClientStatusesThatAreMapped.ElementAt(0));
+            Assert.AreEqual(ClientStatus.Inactive, matchingClientStatusesThatAreMapped.ElementAt(1));
         }
 
         [TestMethod]
@@ -247,21 +247,21 @@ namespace ExtendedEnumTest
         [TestMethod]
         public void FindEnumInstances_StaticEnum_MultipleMatch_Success()
         {
-            Expression<Func<bool>> havingFunc = (() => new HelpTopicAttribute().IsContentCrossCompany);
+            Expression<Func<bool>> havingFunc = (() => new HelpTopicInfoAttribute().IsContentCrossCompany);
 
             var matchingHelpTopicsThatAreCrossCompany = EnumExtensions.FindEnumInstances<HelpTopic, IHelpTopicInfo, bool>(havingFunc, true);
 
             // Three help topics are cross-company; only positions 1 and 2 are checked, so the
             // first match may be any of them as long as the other two follow in this order.
             Assert.AreEqual(3, matchingHelpTopicsThatAreCrossCompany.Count());
-            Assert.AreEqual(HelpTopic.BrandingGuidesheet, matchingHelpTopicsThatAreCrossCompany.ElementAt(1));
-            Assert.AreEqual(HelpTopic.NewUserRegistration, matchingHelpTopicsThatAreCrossCompany.ElementAt(2));
+            Assert.AreEqual(HelpTopic.AccountView, matchingHelpTopicsThatAreCrossCompany.ElementAt(1));
+            Assert.AreEqual(HelpTopic.LocationsView, matchingHelpTopicsThatAreCrossCompany.ElementAt(2));
         }
 
         [TestMethod]
         public void FindEnumInstances_StaticEnum_NoMatch_GetBackEmptyEnumerable_Success()
         {
-            Expression<Func<string>> havingFunc = (() => new HelpTopicAttribute().SkinName);
+            Expression<Func<string>> havingFunc = (() => new HelpTopicInfoAttribute().SkinName);
 
             // No help topic has the skin name "BadData", so an empty sequence, not an exception,
             // is expected.
@@ -282,8 +282,8 @@ namespace ExtendedEnumTest
             var allCodeTableValues = EnumExtensions.ExtractEnumList<CbiType, ICodeTableInfo, string>(majorHeadingExpression);
 
             // Single() also checks that the list holds exactly one entry per enum value, and
-            // throws if M appears zero or more than once.
-            var nlKeyValuePair = allCodeTableValues.Where(kvp => kvp.Key == CbiType.M).Single();
+            // throws if UBI appears zero or more than once.
+            var nlKeyValuePair = allCodeTableValues.Where(kvp => kvp.Key == CbiType.UBI).Single();
 
             Assert.AreEqual("Unreported Business Interest", nlKeyValuePair.Value);
         }
