@@ -848,8 +848,8 @@ namespace com.galvenex.EnumMetadata.Demo
             // passed to ExtractEnumList, which limits its pairs to those topics.
             IEnumerable<HelpTopic> httasks = EnumMetadataHelper.FindEnumInstances<HelpTopic, IHelpTopicInfo, bool>(() => (new HelpTopicInfoAttribute()).IsContentCrossCompany, false);
             List<KeyValuePair<HelpTopic, string>> result = EnumMetadataHelper.ExtractEnumList<HelpTopic, IHelpTopicInfo, string>(() => (new HelpTopicInfoAttribute()).Id, httasks);
-            // Custom01 must be in the filtered list, or Single throws.
-            string descr = result.Where(kvp => kvp.Key == HelpTopic.Custom01).Single().Value;
+            // EngineeringView must be in the filtered list, or Single throws.
+            string descr = result.Where(kvp => kvp.Key == HelpTopic.EngineeringView).Single().Value;
 
             stringBuilder.AppendLine("Matches = " + result.Count);
             // Reads the keys by position, so the output depends on the order the helper returns
@@ -857,7 +857,7 @@ namespace com.galvenex.EnumMetadata.Demo
             stringBuilder.AppendLine("First Match = " + result.ElementAt(0).Key);
             stringBuilder.AppendLine("Second Match = " + result.ElementAt(1).Key);
             // The label says display value of the first match, but descr is looked up by the key
-            // Custom01, not by position 0.
+            // EngineeringView, not by position 0.
             stringBuilder.AppendLine("Display Value of First Match = " + descr);
             stringBuilder.AppendLine();
 

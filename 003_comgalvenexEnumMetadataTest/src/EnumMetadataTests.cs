@@ -822,6 +822,24 @@ namespace com.galvenex.EnumMetadata.Test {
 
         #endregion ExtractEnumList Unit Tests
 
+        #region Demo Page Unit Tests
+
+        [TestMethod]
+        public void EnumMetadataDemo_RunAll_FillsTextBlock_Success() {
+            // Arrange
+            var textBlock = new Windows.UI.Xaml.Controls.TextBlock();
+
+            // Act
+            new Demo.EnumMetadataDemo(textBlock).RunAll();
+
+            // Assert
+            StringAssert.Contains(textBlock.Text, "Result = Geographic Area");
+            StringAssert.Contains(textBlock.Text, "Result = 102");
+            StringAssert.Contains(textBlock.Text, "First Match = Red");
+        }
+
+        #endregion Demo Page Unit Tests
+
         /// <summary>
         /// Holds nullable forms of one static enum and one dynamic enum, so the extension methods
         /// can be tested on Nullable values, both filled and null.

@@ -132,7 +132,7 @@ namespace com.galvenex.EnumMetadata.Demo
     {
       Debug.WriteLine("**** Info method; strongly typed helper; static enum ****");
 
-      var result = HelpTopic.SearchingHelp.Info().Id;
+      var result = HelpTopic.ConstructionView.Info().Id;
       Debug.WriteLine("Result = " + result);
 
       // Passing null through the string cast picks the WriteLine(string) overload explicitly and
@@ -150,7 +150,7 @@ namespace com.galvenex.EnumMetadata.Demo
     {
       Debug.WriteLine("**** Info method; generic parameter; dynamic enum ****");
 
-      var result = TrafficLightColor.Amber.Info<ITrafficLightColorInfo>().Wavelength;
+      var result = TrafficLightColor.Yellow.Info<ITrafficLightColorInfo>().Wavelength;
 
       Debug.WriteLine("Result = " + result);
 
@@ -170,7 +170,7 @@ namespace com.galvenex.EnumMetadata.Demo
     {
       Debug.WriteLine("**** Info method; generic parameter; dynamic enum; child array access ****");
 
-      var result = TrafficLightColor.Amber.Info<ITrafficLightColorInfo>().NTSBRegulations[1];
+      var result = TrafficLightColor.Yellow.Info<ITrafficLightColorInfo>().NTSBRegulations[1];
 
       Debug.WriteLine("Result = " + result);
 
@@ -204,7 +204,7 @@ namespace com.galvenex.EnumMetadata.Demo
     {
       Debug.WriteLine("**** Info method; strongly typed helper; dynamic enum ****");
 
-      var result = ClientStatus.ClosedSubmitted.Info().Description;
+      var result = ClientStatus.Active.Info().Description;
       Debug.WriteLine("Result = " + result);
 
       Debug.WriteLine((string)null);
@@ -226,7 +226,7 @@ namespace com.galvenex.EnumMetadata.Demo
       string result;
       try
       {
-        result = MissingEnumInfoSpecification.Red.Info<IClientStatusInfo>().Code;
+        result = MissingEnumInfoSpecification.Value1.Info<IClientStatusInfo>().Code;
 
         Debug.WriteLine("Result = " + result);
       }
@@ -255,7 +255,7 @@ namespace com.galvenex.EnumMetadata.Demo
       // the test run.
       try
       {
-        result = MissingMetadatAttributeTypeProperty.Closed.Info<IClientStatusInfo>().Code;
+        result = MissingMetadatAttributeTypeProperty.Value1.Info<IClientStatusInfo>().Code;
         Debug.WriteLine("Result = " + result);
       }
       catch (ArgumentException)
@@ -280,7 +280,7 @@ namespace com.galvenex.EnumMetadata.Demo
       string result;
       try
       {
-        result = MissingMetadatAttributeTypeProperty.Closed.Info<IClientStatusInfo>().Code;
+        result = MissingMetadatAttributeTypeProperty.Value1.Info<IClientStatusInfo>().Code;
         Debug.WriteLine("Result = " + result);
       }
       catch (ArgumentException)
@@ -342,7 +342,7 @@ namespace com.galvenex.EnumMetadata.Demo
       // from this call would not be caught.
       try
       {
-        result = InvalidInfoMode.Red.Info<IClientStatusInfo>().Code;
+        result = InvalidInfoMode.Value1.Info<IClientStatusInfo>().Code;
         Debug.WriteLine("Result = " + result);
       }
       catch (ArgumentException)
@@ -368,7 +368,7 @@ namespace com.galvenex.EnumMetadata.Demo
       // type must change together with the behavior being tested.
       try
       {
-        result = MissingDynamicInfo.Red.Info<IClientStatusInfo>().Code;
+        result = MissingDynamicInfo.Value1.Info<IClientStatusInfo>().Code;
         Debug.WriteLine("Result = " + result);
       }
       catch (InvalidOperationException)
@@ -472,7 +472,7 @@ namespace com.galvenex.EnumMetadata.Demo
     {
       Debug.WriteLine("**** GetEnumInstanceAttribute method; valid enum provided  ****");
 
-      var enumInstance = CbiType.BH;
+      var enumInstance = CbiType.UBI;
 
       // The result attribute, once fetched, is not unboxed.
       var attr = (ICodeTableInfo)enumInstance.GetEnumInstanceAttribute(typeof(CodeTableInfoAttribute));
@@ -495,7 +495,7 @@ namespace com.galvenex.EnumMetadata.Demo
       Debug.WriteLine("**** GetEnumInstanceAttribute method; valid enum provided in nullable property  ****");
 
       var instance = new ClassWithNullableEnumProperty 
-      { Cbi = CbiType.BH};
+      { Cbi = CbiType.UBI};
 
       // Since the nullable property has a value, the extraction succeeds.
       var attr = (ICodeTableInfo)((Enum)instance.Cbi).GetEnumInstanceAttribute(typeof(CodeTableInfoAttribute));
@@ -558,7 +558,7 @@ namespace com.galvenex.EnumMetadata.Demo
       Debug.WriteLine("**** GetEnumInstanceAttribute method; no output type provided; throws ****");      
       var instance = new ClassWithNullableEnumProperty
       {
-        Cbi = CbiType.BH
+        Cbi = CbiType.UBI
       };
 
       var result = string.Empty;
@@ -590,7 +590,7 @@ namespace com.galvenex.EnumMetadata.Demo
     {
       Debug.WriteLine("**** GetEnumInstanceAttribute method; dynamic; valid inputs provided  ****");
 
-      var enumInstance = ClientStatus.ClosedSubmitted;
+      var enumInstance = ClientStatus.Active;
 
       // The result attribute, once fetched, is not unboxed.
       var attr = (EnumDynamicInfoAttribute)enumInstance.GetEnumInstanceAttribute(typeof(EnumDynamicInfoAttribute));
@@ -615,7 +615,7 @@ namespace com.galvenex.EnumMetadata.Demo
 
       var instance = new ClassWithNullableEnumProperty
       {
-        ClientStatus = ClientStatus.ClosedSubmitted
+        ClientStatus = ClientStatus.Active
       };
 
       // Since the nullable property has a value, the extraction succeeds.
@@ -678,7 +678,7 @@ namespace com.galvenex.EnumMetadata.Demo
 
       var instance = new ClassWithNullableEnumProperty
       {
-        ClientStatus = ClientStatus.ClosedSubmitted
+        ClientStatus = ClientStatus.Active
       };
 
       var result = string.Empty;
@@ -1039,9 +1039,9 @@ namespace com.galvenex.EnumMetadata.Demo
         () => new CodeTableInfoAttribute().Description);
 
 
-      // Single throws unless exactly one entry has the key BH. It fails both when the key is
+      // Single throws unless exactly one entry has the key UBI. It fails both when the key is
       // missing and when it appears more than once.
-      var result = enums.Where(kvp => kvp.Key == CbiType.BH).Single().Value;
+      var result = enums.Where(kvp => kvp.Key == CbiType.UBI).Single().Value;
 
       Debug.WriteLine("Result = " + result);
 
@@ -1072,9 +1072,9 @@ namespace com.galvenex.EnumMetadata.Demo
         () => new HelpTopicInfoAttribute().Id, instances);
 
 
-      // FinancingCalculator must be among the filtered instances. Otherwise Single throws because
+      // EngineeringView must be among the filtered instances. Otherwise Single throws because
       // no entry has that key.
-      var result = enums.Where(kvp => kvp.Key == HelpTopic.FinancingCalculator).Single().Value;
+      var result = enums.Where(kvp => kvp.Key == HelpTopic.EngineeringView).Single().Value;
 
       // enums exposes a Count property, so it is a materialized collection rather than a lazy
       // query. ElementAt reads from it in its stored order.

@@ -7,7 +7,7 @@ namespace Library
     /// Same declaration as the CbiType in the samples namespace but under Library, so the two are
     /// distinct types.
     /// </summary>
-    [EnumInfoSpecification(InfoModeOptions.CompileTimeAttribute, typeof(CodeTableInfoAttribute), typeof(CodeTableInfoAttribute))]
+    [EnumInfoSpecification(InfoModeOptions.Static, typeof(CodeTableInfoAttribute), typeof(CodeTableInfoAttribute))]
     public enum CbiType
     {
         /// <summary>

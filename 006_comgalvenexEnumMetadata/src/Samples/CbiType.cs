@@ -7,7 +7,7 @@ namespace com.galvenex.EnumMetadata.Samples
     /// Attribute type and output type are the same, so each CodeTableInfo attribute is itself the
     /// metadata.
     /// </summary>
-    [EnumInfoSpecification(InfoModeOptions.CompileTimeAttribute, typeof(CodeTableInfoAttribute), typeof(CodeTableInfoAttribute))]
+    [EnumInfoSpecification(InfoModeOptions.Static, typeof(CodeTableInfoAttribute), typeof(CodeTableInfoAttribute))]
     public enum CbiType
     {
         /// <summary>

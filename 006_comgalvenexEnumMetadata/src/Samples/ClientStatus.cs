@@ -5,7 +5,7 @@ namespace com.galvenex.EnumMetadata.Samples
     /// <summary>
     /// Dynamic mode: each value's JSON text is turned into a ClientStatusInfo.
     /// </summary>
-    [EnumInfoSpecification(InfoModeOptions.DynamicAttribute, typeof(EnumDynamicInfoAttribute), typeof(ClientStatusInfo))]
+    [EnumInfoSpecification(InfoModeOptions.Dynamic, typeof(EnumDynamicInfoAttribute), typeof(ClientStatusInfo))]
     public enum ClientStatus
     {
         /// <summary>

@@ -2,7 +2,7 @@ namespace com.galvenex.EnumMetadata.Samples
 {
     using com.galvenex.EnumMetadata.Core.Attributes;
 
-    [EnumInfoSpecification(InfoModeOptions.CompileTimeAttribute, typeof(HelpTopicInfoAttribute), typeof(HelpTopicInfoAttribute))]
+    [EnumInfoSpecification(InfoModeOptions.Static, typeof(HelpTopicInfoAttribute), typeof(HelpTopicInfoAttribute))]
     public enum HelpTopic
     {
         /// <summary>

@@ -2,7 +2,7 @@ namespace com.galvenex.EnumMetadata.Samples
 {
     using com.galvenex.EnumMetadata.Core.Attributes;
 
-    [EnumInfoSpecification(InfoModeOptions.DynamicAttribute, typeof(EnumDynamicInfoAttribute), typeof(ClientStatusInfo))]
+    [EnumInfoSpecification(InfoModeOptions.Dynamic, typeof(EnumDynamicInfoAttribute), typeof(ClientStatusInfo))]
     public enum MissingDynamicInfo
     {
         /// <summary>

@@ -5,7 +5,7 @@ namespace com.galvenex.EnumMetadata.Samples
     /// <summary>
     /// Null metadata attribute type, so tests check that this declaration is rejected.
     /// </summary>
-    [EnumInfoSpecification(InfoModeOptions.DynamicAttribute, null, typeof(ClientStatusInfo))]
+    [EnumInfoSpecification(InfoModeOptions.Dynamic, null, typeof(ClientStatusInfo))]
     public enum MissingMetadatAttributeTypeProperty
     {
         [EnumDynamicInfo(@"{""Id"": 1, ""Code"":""One"", ""Description"":""One Description""}")]

@@ -5,7 +5,7 @@ namespace com.galvenex.EnumMetadata.Samples
     /// <summary>
     /// Null output type leaves the JSON with no target type, for tests.
     /// </summary>
-    [EnumInfoSpecification(InfoModeOptions.DynamicAttribute, typeof(EnumDynamicInfoAttribute), null)]
+    [EnumInfoSpecification(InfoModeOptions.Dynamic, typeof(EnumDynamicInfoAttribute), null)]
     public enum MissingOutputTypeProperty
     {
         [EnumDynamicInfo(@"{""Id"": 1, ""Code"":""One"", ""Description"":""One Description""}")]

@@ -5,7 +5,7 @@ namespace com.galvenex.EnumMetadata.Samples
     /// <summary>
     /// JSON holds nested objects and arrays; Example fills a SubData.
     /// </summary>
-    [EnumInfoSpecification(InfoModeOptions.DynamicAttribute, typeof(EnumDynamicInfoAttribute), typeof(TrafficLightColorInfo))]
+    [EnumInfoSpecification(InfoModeOptions.Dynamic, typeof(EnumDynamicInfoAttribute), typeof(TrafficLightColorInfo))]
     public enum TrafficLightColor
     {
         /// <summary>

@@ -11,4 +11,13 @@ namespace com.galvenex.EnumMetadata.Samples
         public int[] NTSBRegulations { get; set; }
         public SubData Example { get; set; }
     }
+
+    /// <summary>
+    /// Filled from the nested Example object of each TrafficLightColor JSON.
+    /// </summary>
+    public class SubData
+    {
+        public int Id { get; set; }
+        public string Desc { get; set; }
+    }
 }
