@@ -253,9 +253,9 @@ namespace com.galvenex.EnumMetadata.Demo
 
             try
             {
-                stringBuilder.AppendLine("usage: result = MissingMetadatAttributeTypeProperty.Value1.Info<IClientStatusInfo>().Code;");
+                stringBuilder.AppendLine("usage: result = MissingOutputTypeProperty.Value1.Info<IClientStatusInfo>().Code;");
 
-                result = MissingMetadatAttributeTypeProperty.Value1.Info<IClientStatusInfo>().Code;
+                result = MissingOutputTypeProperty.Value1.Info<IClientStatusInfo>().Code;
                 stringBuilder.AppendLine("Result = " + result);
             }
             catch (ArgumentException)

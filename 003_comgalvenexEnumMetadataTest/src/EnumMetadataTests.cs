@@ -44,6 +44,19 @@ namespace com.galvenex.EnumMetadata.Test {
             Assert.AreEqual(expected: "102", actual: actual);
         }
 
+        [EnumInfoSpecification(InfoModeOptions.Static, typeof(CodeTableInfoAttribute), typeof(ICodeTableInfo))]
+        public enum CodeTableByInterface {
+            [CodeTableInfo(MappedId = 1, MappedCode = "LO", Description = "Location")]
+            LO = 1
+        }
+
+        [TestMethod]
+        public void Info_StaticEnum_OutputTypeIsInterface_Success() {
+            // Strict and lax reads find the member's attribute by MetadataAttributeType, not by the OutputType interface.
+            Assert.AreEqual(expected: "Location", actual: CodeTableByInterface.LO.Info<ICodeTableInfo>().Description);
+            Assert.AreEqual(expected: "LO", actual: CodeTableByInterface.LO.InfoLax<CodeTableInfoAttribute>().MappedCode);
+        }
+
         [TestMethod]
         public void Info_DynamicEnum_Generic_Success() {
             // Arrange
@@ -313,20 +326,16 @@ namespace com.galvenex.EnumMetadata.Test {
             Assert.ThrowsException<ArgumentException>(() => MissingOutputTypeProperty.Value1.InfoLax<ClientStatusInfo>().Code);
         }
 
-        /// <summary>
-        /// This test and the next call Info, not InfoLax, so they repeat the strict-mode cases
-        /// under the lax region; changing them to InfoLax alters what they prove.
-        /// </summary>
         [TestMethod]
         public void InfoLax_InvalidInfoMode_Failure() {
             // Arrange And Act
-            Assert.ThrowsException<ArgumentException>(() => InvalidInfoMode.Value1.Info<IClientStatusInfo>().Code);
+            Assert.ThrowsException<ArgumentException>(() => InvalidInfoMode.Value1.InfoLax<ClientStatusInfo>().Code);
         }
 
         [TestMethod]
         public void InfoLax_MissingDynamicInfoAttribute_Failure() {
             // Arrange And Act
-            Assert.ThrowsException<InvalidOperationException>(() => MissingDynamicInfo.Value1.Info<IClientStatusInfo>().Code);
+            Assert.ThrowsException<InvalidOperationException>(() => MissingDynamicInfo.Value1.InfoLax<ClientStatusInfo>().Code);
         }
 
         #endregion InfoLax Unit Tests

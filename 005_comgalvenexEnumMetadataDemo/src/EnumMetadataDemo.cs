@@ -280,7 +280,7 @@ namespace com.galvenex.EnumMetadata.Demo
       string result;
       try
       {
-        result = MissingMetadatAttributeTypeProperty.Value1.Info<IClientStatusInfo>().Code;
+        result = MissingOutputTypeProperty.Value1.Info<IClientStatusInfo>().Code;
         Debug.WriteLine("Result = " + result);
       }
       catch (ArgumentException)

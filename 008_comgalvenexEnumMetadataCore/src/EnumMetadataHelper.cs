@@ -36,9 +36,9 @@ namespace com.galvenex.EnumMetadata.Core
             switch (enumInfoSpecification.InfoMode)
             {
                 case InfoModeOptions.Static:
-                    // Static mode returns the member's attribute of OutputType; the cast throws if
-                    // T is not compatible with that type.
-                    info = (T)GetEnumInstanceAttribute(enumInstance, enumInfoSpecification.OutputType);
+                    // Static mode returns the member's attribute of MetadataAttributeType; the cast
+                    // throws if T is not compatible with that type.
+                    info = (T)GetEnumInstanceAttribute(enumInstance, enumInfoSpecification.MetadataAttributeType);
                     break;
                 case InfoModeOptions.Dynamic:
                     info = GetEnumDynamicInfo<T>(enumInstance);
@@ -66,7 +66,7 @@ namespace com.galvenex.EnumMetadata.Core
                 switch (enumInfoSpecification.InfoMode)
                 {
                     case InfoModeOptions.Static:
-                        info = (T)GetEnumInstanceAttributeLax(enumInstance, enumInfoSpecification.OutputType);
+                        info = (T)GetEnumInstanceAttributeLax(enumInstance, enumInfoSpecification.MetadataAttributeType);
                         break;
                     case InfoModeOptions.Dynamic:
                         // The placeholder member (-1) gets an empty T, so it needs no

@@ -26,6 +26,19 @@ namespace com.galvenex.EnumMetadata.Test {
             Assert.AreEqual("102",HelpTopic.ConstructionView.Info().Id);
         }
 
+        [EnumInfoSpecification(InfoModeOptions.Static,typeof(CodeTableInfoAttribute),typeof(ICodeTableInfo))]
+        public enum CodeTableByInterface {
+            [CodeTableInfo(MappedId = 1, MappedCode = "LO", Description = "Location")]
+            LO = 1
+        }
+
+        [TestMethod]
+        public void Info_StaticEnum_OutputTypeIsInterface_Success() {
+            // Strict and lax reads find the member's attribute by MetadataAttributeType, not by the OutputType interface.
+            Assert.AreEqual("Location",EnumMetadataHelper.Info<ICodeTableInfo>(CodeTableByInterface.LO).Description);
+            Assert.AreEqual("LO",EnumMetadataHelper.InfoLax<CodeTableInfoAttribute>(CodeTableByInterface.LO).MappedCode);
+        }
+
         [TestMethod]
         public void Info_DynamicEnum_Generic_Success() {
             Assert.AreEqual(570,EnumMetadataHelper.Info<ITrafficLightColorInfo>(TrafficLightColor.Yellow).Wavelength);
@@ -180,13 +193,13 @@ namespace com.galvenex.EnumMetadata.Test {
         [TestMethod]
         [ExpectedException(typeof(ArgumentException))]
         public void InfoLax_InvalidInfoMode_Failure() {
-            Assert.AreEqual("One",EnumMetadataHelper.Info<IClientStatusInfo>(InvalidInfoMode.Value1).Code);
+            Assert.AreEqual("One",EnumMetadataHelper.InfoLax<ClientStatusInfo>(InvalidInfoMode.Value1).Code);
         }
 
         [TestMethod]
         [ExpectedException(typeof(InvalidOperationException))]
         public void InfoLax_MissingDynamicInfoAttribute_Failure() {
-            Assert.AreEqual("One",EnumMetadataHelper.Info<IClientStatusInfo>(MissingDynamicInfo.Value1).Code);
+            Assert.AreEqual("One",EnumMetadataHelper.InfoLax<ClientStatusInfo>(MissingDynamicInfo.Value1).Code);
         }
 
         [TestMethod]

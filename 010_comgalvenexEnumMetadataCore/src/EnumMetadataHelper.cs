@@ -21,7 +21,7 @@ namespace com.galvenex.EnumMetadata.Core
         /// <summary>
         /// Throws on a null value, a missing or incomplete specification, or a value without a
         /// matching field; returns null when a Static field lacks the attribute. The cast to T
-        /// fails if OutputType is not assignable to T.
+        /// fails if the Static attribute or the Dynamic OutputType is not assignable to T.
         /// </summary>
         public static T Info<T>(this Enum enumInstance) where T : class
         {
@@ -32,7 +32,7 @@ namespace com.galvenex.EnumMetadata.Core
             switch (definitionAttr.InfoMode)
             {
                 case InfoModeOptions.Static:
-                    info = (T)GetEnumInstanceAttribute(enumInstance, definitionAttr.OutputType);
+                    info = (T)GetEnumInstanceAttribute(enumInstance, definitionAttr.MetadataAttributeType);
                     break;
                 case InfoModeOptions.Dynamic:
                     info = GetEnumDynamicInfo<T>(enumInstance);
@@ -58,9 +58,9 @@ namespace com.galvenex.EnumMetadata.Core
                 switch (definitionAttr.InfoMode)
                 {
                     case InfoModeOptions.Static:
-                        // Values with no declared field get a fresh instance of OutputType, which
-                        // therefore needs a parameterless constructor.
-                        info = (T)GetEnumInstanceAttributeLax(enumInstance, definitionAttr.OutputType);
+                        // Values with no declared field get a fresh instance of MetadataAttributeType,
+                        // which therefore needs a parameterless constructor.
+                        info = (T)GetEnumInstanceAttributeLax(enumInstance, definitionAttr.MetadataAttributeType);
                         break;
                     case InfoModeOptions.Dynamic:
                         // The -1 replacement value is checked before any attribute lookup, so it

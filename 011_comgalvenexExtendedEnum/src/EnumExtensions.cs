@@ -48,9 +48,9 @@ namespace com.galvenex.ExtendedEnum
             switch (enumDefinitionAttribute.InfoMode)
             {
                 case  com.galvenex.ExtendedEnum.Attributes.InfoModeOptions.Static:
-                    // Static mode returns the attribute instance itself, so T must be an attribute
-                    // type compatible with OutputType; a value with no such attribute yields null.
-                    responseInfo = GetEnumInstanceAttribute(enumInstance, enumDefinitionAttribute.OutputType);
+                    // Static mode returns the attribute instance of MetadataAttributeType itself, so T
+                    // must be a type that attribute converts to; a value with no such attribute yields null.
+                    responseInfo = GetEnumInstanceAttribute(enumInstance, enumDefinitionAttribute.MetadataAttributeType);
                     break;
                 case com.galvenex.ExtendedEnum.Attributes.InfoModeOptions.Dynamic:
                     // The dynamic cast lets the runtime convert the returned object to T, which a

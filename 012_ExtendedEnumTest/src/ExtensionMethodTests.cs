@@ -38,6 +38,13 @@ namespace ExtendedEnumTest
         }
 
         [TestMethod]
+        public void Info_StaticEnum_OutputTypeIsInfoClass_Success()
+        {
+            // The member's attribute is found by MetadataAttributeType, not by the OutputType class.
+            Assert.AreEqual("Location", CodeTableByInfoClass.LO.Info<ICodeTableInfo>().Description);
+        }
+
+        [TestMethod]
         public void InfoType_DynamicEnum_Generic_Success()
         {
             // TrafficLightColor is described dynamically, so this value comes from its info class

@@ -43,6 +43,20 @@ namespace com.galvenex.EnumMetadata.Samples
         UBI = 8,
     }
 
+    public class CodeTableInfo : ICodeTableInfo
+    {
+        public int MappedId { get; set; }
+        public string MappedCode { get; set; }
+        public string Description { get; set; }
+    }
+
+    [EnumInfoSpecification(InfoModeOptions.Static, typeof(CodeTableInfoAttribute), typeof(CodeTableInfo))]
+    public enum CodeTableByInfoClass
+    {
+        [CodeTableInfo(MappedId = 1, MappedCode = "LO", Description = "Location")]
+        LO = 1,
+    }
+
     public interface IHelpTopicInfo
     {
         string Id { get; set; }

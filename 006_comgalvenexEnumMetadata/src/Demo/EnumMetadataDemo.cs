@@ -246,16 +246,16 @@ namespace com.galvenex.EnumMetadata.Demo {
 
         public void Info_MissingOutputTypeProperty_Failure()
         {
-            // since the MetadataOutputTypeProperty specified in MissingMetadatAttributeTypeProperty.cs does not exist, an error will be thrown
+            // since the MetadataOutputTypeProperty specified in MissingOutputTypeProperty.cs does not exist, an error will be thrown
 
             stringBuilder.AppendLine("**** Info method; MetadataOutputTypeProperty Missing; throws ****");
 
             string result;
             try
             {
-                stringBuilder.AppendLine("usage: result = MissingMetadatAttributeTypeProperty.Value1.Info<IClientStatusInfo>().Code;");
+                stringBuilder.AppendLine("usage: result = MissingOutputTypeProperty.Value1.Info<IClientStatusInfo>().Code;");
 
-                result = MissingMetadatAttributeTypeProperty.Value1.Info<IClientStatusInfo>().Code;
+                result = MissingOutputTypeProperty.Value1.Info<IClientStatusInfo>().Code;
                 stringBuilder.AppendLine("Result = " + result);
             }
             catch (ArgumentException)

@@ -9,8 +9,8 @@ namespace com.galvenex.EnumMetadata.Core.Attributes
     {
         /// <summary>
         /// MetadataAttributeType and OutputType must both be non-null or every Info call on this
-        /// enum throws; OutputType is the attribute type read in Static mode and the JSON target
-        /// type in Dynamic mode.
+        /// enum throws; MetadataAttributeType is the attribute type read in Static mode and
+        /// OutputType the JSON target type in Dynamic mode.
         /// </summary>
         public EnumInfoSpecificationAttribute(InfoModeOptions infoMode, Type metadataAttributeType, Type outputType)
         {

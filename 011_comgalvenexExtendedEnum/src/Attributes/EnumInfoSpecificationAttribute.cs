@@ -33,13 +33,13 @@ namespace com.galvenex.ExtendedEnum.Attributes
         /// </summary>
         private InfoModeOptions infoMode;
         /// <summary>
-        /// Must be non-null for Info to run, even though only OutputType is read when fetching
-        /// data.
+        /// In Static mode this is the attribute type looked up on the enum value; it must be
+        /// non-null for Info to run in either mode.
         /// </summary>
         private Type metadataAttributeType;
         /// <summary>
-        /// In Static mode this is the attribute type looked up on the enum value; in Dynamic mode
-        /// it is the type the JSON is deserialized into.
+        /// In Dynamic mode this is the type the JSON is deserialized into; it must be non-null for
+        /// Info to run in either mode.
         /// </summary>
         private Type outputType;
      

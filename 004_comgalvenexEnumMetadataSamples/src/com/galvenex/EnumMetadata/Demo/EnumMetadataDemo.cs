@@ -182,7 +182,7 @@ namespace com.galvenex.EnumMetadata.Demo
 
             try
             {
-                info = MissingMetadatAttributeTypeProperty.Value1.Info<IClientStatusInfo>().Code;
+                info = MissingOutputTypeProperty.Value1.Info<IClientStatusInfo>().Code;
 
                 Console.WriteLine("Result = " + info);
             }
