@@ -52,7 +52,8 @@ namespace com.galvenex.EnumMetadata.Test {
 
         [TestMethod]
         public void Info_StaticEnum_OutputTypeIsInterface_Success() {
-            // Strict and lax reads find the member's attribute by MetadataAttributeType, not by the OutputType interface.
+            // Strict and lax reads find the member's attribute by MetadataAttributeType, not by
+            // the OutputType interface.
             Assert.AreEqual(expected: "Location", actual: CodeTableByInterface.LO.Info<ICodeTableInfo>().Description);
             Assert.AreEqual(expected: "LO", actual: CodeTableByInterface.LO.InfoLax<CodeTableInfoAttribute>().MappedCode);
         }

@@ -34,7 +34,8 @@ namespace com.galvenex.EnumMetadata.Test {
 
         [TestMethod]
         public void Info_StaticEnum_OutputTypeIsInterface_Success() {
-            // Strict and lax reads find the member's attribute by MetadataAttributeType, not by the OutputType interface.
+            // Strict and lax reads find the member's attribute by MetadataAttributeType, not by
+            // the OutputType interface.
             Assert.AreEqual("Location",EnumMetadataHelper.Info<ICodeTableInfo>(CodeTableByInterface.LO).Description);
             Assert.AreEqual("LO",EnumMetadataHelper.InfoLax<CodeTableInfoAttribute>(CodeTableByInterface.LO).MappedCode);
         }

@@ -48,8 +48,8 @@ namespace com.galvenex.ExtendedEnum
             switch (enumDefinitionAttribute.InfoMode)
             {
                 case  com.galvenex.ExtendedEnum.Attributes.InfoModeOptions.Static:
-                    // Static mode returns the attribute instance of MetadataAttributeType itself, so T
-                    // must be a type that attribute converts to; a value with no such attribute yields null.
+                    // Static mode returns the attribute instance of MetadataAttributeType itself, so
+                    // T must be a type that attribute converts to; a value without it yields null.
                     responseInfo = GetEnumInstanceAttribute(enumInstance, enumDefinitionAttribute.MetadataAttributeType);
                     break;
                 case com.galvenex.ExtendedEnum.Attributes.InfoModeOptions.Dynamic:
