@@ -98,8 +98,7 @@ namespace com.galvenex.EnumMetadata.Core
             // ToString gives the member name only for a defined single value, so flag combinations
             // and undefined numbers find no field.
             var enumFieldInfo = enumInstance.GetType().GetTypeInfo().GetDeclaredField(enumInstance.ToString());
-            var attribute = GetSingleMemberAttribute(enumFieldInfo, soughtAttributeType);
-            return attribute;
+            return GetSingleMemberAttribute(enumFieldInfo, soughtAttributeType);
         }
 
         /// <summary>
@@ -175,9 +174,9 @@ namespace com.galvenex.EnumMetadata.Core
             string fieldName;
             Enum foundEnumInstance;
             I info;
-            PropertyInfo fieldValue;
-            S fieldValueCasted;
-            T updatedFoundClassItem;
+            PropertyInfo fieldInfo;
+            S fieldValue;
+            T foundItem;
 
             if (field == null)
             {
@@ -198,16 +197,16 @@ namespace com.galvenex.EnumMetadata.Core
                 {
                     // GetDeclaredProperty skips inherited properties, so the field must be
                     // declared on the info's own runtime type.
-                    fieldValue = info.GetType().GetTypeInfo().GetDeclaredProperty(fieldName);
-                    if (fieldValue != null)
+                    fieldInfo = info.GetType().GetTypeInfo().GetDeclaredProperty(fieldName);
+                    if (fieldInfo != null)
                     {
-                        fieldValueCasted = (S)fieldValue.GetValue(info);
-                        if (fieldValueCasted != null)
+                        fieldValue = (S)fieldInfo.GetValue(info);
+                        if (fieldValue != null)
                         {
-                            if (fieldValueCasted.Equals(valueToMatch))
+                            if (fieldValue.Equals(valueToMatch))
                             {
-                                updatedFoundClassItem = (T)Enum.ToObject(typeof(T), foundEnumInstance);
-                                retList.Add(updatedFoundClassItem);
+                                foundItem = (T)Enum.ToObject(typeof(T), foundEnumInstance);
+                                retList.Add(foundItem);
                             }
                         }
                     }
@@ -219,32 +218,31 @@ namespace com.galvenex.EnumMetadata.Core
         public static List<KeyValuePair<T, string>> ExtractEnumList<T, I, S>(this Expression<Func<S>> nameField) where I : class
         {
             // The cast works because Enum.GetValues returns an array typed as T[] for enum type T.
-            var entityValueMemberInfos = (IEnumerable<T>)Enum.GetValues(typeof(T));
-            var ret = ExtractEnumList<T, I, S>(nameField, entityValueMemberInfos);
-            return ret;
+            var enumInstances = (IEnumerable<T>)Enum.GetValues(typeof(T));
+            return ExtractEnumList<T, I, S>(nameField, enumInstances);
         }
 
         public static List<KeyValuePair<T, string>> ExtractEnumList<T, I, S>(this Expression<Func<S>> nameField, IEnumerable<T> enumInstances) where I : class
         {
-            var foundChartDatasetTypes = new List<KeyValuePair<T, string>>();
+            var extractedEnumList = new List<KeyValuePair<T, string>>();
             var fieldName = ReflectionUtil.GetProperty(nameField).Name;
 
-            foreach (var dsType in enumInstances)
+            foreach (var typedEnum in enumInstances)
             {
-                var enumType = dsType as Enum;
-                I attrVal = enumType.Info<I>();
+                var enumValue = typedEnum as Enum;
+                I attrVal = enumValue.Info<I>();
                 if (attrVal != null)
                 {
                     PropertyInfo pi = attrVal.GetType().GetTypeInfo().GetDeclaredProperty(fieldName);
                     if (pi != null)
                     {
                         // A null property value makes the ToString on the next line throw.
-                        S datasetName = (S)pi.GetValue(attrVal, null);
-                        foundChartDatasetTypes.Add(new KeyValuePair<T, string>((T)Enum.ToObject(typeof(T), enumType), datasetName.ToString()));
+                        S fieldValue = (S)pi.GetValue(attrVal, null);
+                        extractedEnumList.Add(new KeyValuePair<T, string>((T)Enum.ToObject(typeof(T), enumValue), fieldValue.ToString()));
                     }
                 }
             }
-            return foundChartDatasetTypes;
+            return extractedEnumList;
         }
 
         private static void VerifyEnumInfoSpecificationAttribute(EnumInfoSpecificationAttribute enumInfoSpecificationAttribute)
@@ -322,8 +320,7 @@ namespace com.galvenex.EnumMetadata.Core
             }
             // Throws AmbiguousMatchException if more than one T is applied, which
             // EnumInfoSpecificationAttribute prevents.
-            T enumInfoSpecification = enumInstance.GetType().GetTypeInfo().GetCustomAttribute<T>();
-            return enumInfoSpecification;
+            return enumInstance.GetType().GetTypeInfo().GetCustomAttribute<T>();
         }
     }
 }

@@ -1,7 +1,6 @@
 using com.galvenex.EnumMetadata.Core.Attributes;
 using System;
 using System.Collections.Generic;
-using System.Diagnostics.CodeAnalysis;
 using System.IO;
 using System.Linq;
 using System.Linq.Expressions;
@@ -88,9 +87,7 @@ namespace com.galvenex.EnumMetadata.Core
             // find no field and the member lookup throws.
             FieldInfo info = enumInstance.GetType().GetTypeInfo().GetDeclaredField(enumInstance.ToString());
 
-            object attribute = GetSingleMemberAttribute(info, soughtAttributeType);
-
-            return attribute;
+            return GetSingleMemberAttribute(info, soughtAttributeType);
         }
         public static object GetEnumInstanceAttributeLax(this Enum enumInstance, Type soughtAttributeType)
         {
@@ -124,8 +121,7 @@ namespace com.galvenex.EnumMetadata.Core
             T result;
             // IsDefined throws unless the enum's underlying type is int; for example 7 with no
             // member named for 7 becomes -1.
-            bool defined = Enum.IsDefined(typeof(T), enumValue);
-            if (defined)
+            if (Enum.IsDefined(typeof(T), enumValue))
             {
                 result = (T)Enum.ToObject(typeof(T), enumValue);
             }
@@ -184,8 +180,7 @@ namespace com.galvenex.EnumMetadata.Core
             // Enum.GetValues returns a typed array, so the cast holds only when T is the enum
             // itself.
             IEnumerable<T> enumInstances = (IEnumerable<T>)Enum.GetValues(typeof(T));
-            List<KeyValuePair<T, string>> extractedEnumList = ExtractEnumList<T, I, S>(nameField, enumInstances);
-            return extractedEnumList;
+            return ExtractEnumList<T, I, S>(nameField, enumInstances);
         }
         public static List<KeyValuePair<T, string>> ExtractEnumList<T, I, S>(Expression<Func<S>> nameField, IEnumerable<T> enumInstances) where I : class
         {
@@ -226,7 +221,7 @@ namespace com.galvenex.EnumMetadata.Core
                 throw new ArgumentException("Unknown InfoMode specified for the EnumInfoSpecificationAttribute.");
             }
         }
-        private static dynamic GetEnumDynamicInfo<T>(Enum enumInstance) where T : class
+        private static T GetEnumDynamicInfo<T>(Enum enumInstance) where T : class
         {
             if (enumInstance == null) { throw new ArgumentException("Parameter Enum enumInstance may not be null"); }
             EnumInfoSpecificationAttribute definitionAttr = GetEnumDefinitionAttribute<EnumInfoSpecificationAttribute>(enumInstance);
@@ -271,8 +266,7 @@ namespace com.galvenex.EnumMetadata.Core
                 throw new ArgumentException("Parameter Enum enumInstance may not be null.");
             }
             // Returns null when the enum type has no such attribute; callers verify this.
-            T attribute = enumInstance.GetType().GetTypeInfo().GetCustomAttribute<T>();
-            return attribute;
+            return enumInstance.GetType().GetTypeInfo().GetCustomAttribute<T>();
         }
     }
 }

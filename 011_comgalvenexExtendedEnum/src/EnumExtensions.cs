@@ -261,14 +261,12 @@ namespace com.galvenex.ExtendedEnum
             //  an enum instance (it ight be a ComplexType, primitive, etc, but lets rock and roll 
             //  with it) and we're going to deserialize that up providing the appropriate
             //  target output type as provided in the spec attribute
-            var metadataType = Newtonsoft.Json.JsonConvert.
+            var metadata = Newtonsoft.Json.JsonConvert.
                                 DeserializeObject(dynamicAttribute.Info, enumDefinitionAttribute.OutputType);
 
             // Throws InvalidCastException if OutputType cannot be cast to T; a JSON literal null
             // gives null here.
-            var convertedUpType = (T) metadataType;  
-
-            return convertedUpType;
+            return (T) metadata;
         }
 
 
@@ -322,9 +320,7 @@ namespace com.galvenex.ExtendedEnum
             // get the 'member' of the reflected upon Enum instance
             FieldInfo fieldInfo = enumInstance.GetType().GetField(enumInstance.ToString());
 
-            object returnInstance = GetSingleMemberAttribute(fieldInfo, soughtAttributeType);
-
-            return returnInstance;
+            return GetSingleMemberAttribute(fieldInfo, soughtAttributeType);
 
         }
 
@@ -365,9 +361,7 @@ namespace com.galvenex.ExtendedEnum
 
             // for a class-level (definitional) attribute... use the overloaded method to ask for a static
             // member info of the definition (not a particular instance within the definition)
-            T instance = (T) GetSingleMemberAttribute(enumInstance.GetType(), typeof(T));
-
-            return instance;
+            return (T) GetSingleMemberAttribute(enumInstance.GetType(), typeof(T));
         }
 
 
