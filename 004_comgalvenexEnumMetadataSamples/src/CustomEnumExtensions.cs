@@ -15,9 +15,8 @@ namespace com.galvenex.EnumMetadata.Samples
 
         public static IClientStatusInfo InfoLax(this ClientStatus clientStatus)
         {
-            // The lax form asks for the concrete ClientStatusInfo type, then casts it to the
-            // interface.
-            return (IClientStatusInfo)clientStatus.InfoLax<ClientStatusInfo>();
+            // The lax form asks for the concrete ClientStatusInfo type, returned as the interface.
+            return clientStatus.InfoLax<ClientStatusInfo>();
         }
 
         public static IHelpTopicInfo Info(this HelpTopic helpTopic)
@@ -27,7 +26,7 @@ namespace com.galvenex.EnumMetadata.Samples
 
         public static IHelpTopicInfo InfoLax(this HelpTopic helpTopic)
         {
-            return (IHelpTopicInfo)helpTopic.InfoLax<HelpTopicInfoAttribute>();
+            return helpTopic.InfoLax<HelpTopicInfoAttribute>();
         }
     }
 }

@@ -8,7 +8,7 @@ namespace Library
 		public Class1()
 		{
 			// The LongName value is discarded, so this constructor only demonstrates the lookup.
-			var l = CbiType.MUBI.Info<CodeTableInfoAttribute>().LongName;
+			var longName = CbiType.MUBI.Info<CodeTableInfoAttribute>().LongName;
 		}
 	}
 }

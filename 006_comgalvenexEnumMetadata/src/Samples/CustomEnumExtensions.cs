@@ -9,8 +9,7 @@ namespace com.galvenex.EnumMetadata.Samples
 	{
 		public static IClientStatusInfo Info(this ClientStatus clientStatus)
 		{
-			var result = clientStatus.Info<IClientStatusInfo>();
-			return result;
+			return clientStatus.Info<IClientStatusInfo>();
 		}
 
 		/// <summary>
@@ -18,20 +17,17 @@ namespace com.galvenex.EnumMetadata.Samples
 		/// </summary>
 		public static IClientStatusInfo InfoLax(this ClientStatus clientStatus)
 		{
-			var result = clientStatus.InfoLax<ClientStatusInfo>();
-			return result;
+			return clientStatus.InfoLax<ClientStatusInfo>();
 		}
 
 		public static IHelpTopicInfo Info(this HelpTopic helpTopic)
 		{
-			var result = helpTopic.Info<IHelpTopicInfo>();
-			return result;
+			return helpTopic.Info<IHelpTopicInfo>();
 		}
 
 		public static IHelpTopicInfo InfoLax(this HelpTopic helpTopic)
 		{
-			var result = helpTopic.InfoLax<HelpTopicInfoAttribute>();
-			return result;
+			return helpTopic.InfoLax<HelpTopicInfoAttribute>();
 		}
 	}
 }

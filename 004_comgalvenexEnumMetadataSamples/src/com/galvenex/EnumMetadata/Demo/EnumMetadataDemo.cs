@@ -4,7 +4,6 @@ using com.galvenex.EnumMetadata.Samples;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Expressions;
 
 namespace com.galvenex.EnumMetadata.Demo
 {
@@ -519,8 +518,7 @@ namespace com.galvenex.EnumMetadata.Demo
 
             // The integer is turned into a CbiType member. The printed result is the enum's
             // ToString, which gives the member name when 8 is defined.
-            CbiType requestedType = EnumMetadataHelper.GetEnumInstance<CbiType>(8);
-            var result = requestedType;
+            CbiType result = EnumMetadataHelper.GetEnumInstance<CbiType>(8);
 
             Console.WriteLine("Result = " + result);
             Console.WriteLine();
@@ -532,8 +530,7 @@ namespace com.galvenex.EnumMetadata.Demo
 
             // The lookup is by member name. "Green" must match a TrafficLightColor member as
             // spelled.
-            TrafficLightColor requestedType = EnumMetadataHelper.GetEnumInstance<TrafficLightColor>("Green");
-            var result = requestedType;
+            TrafficLightColor result = EnumMetadataHelper.GetEnumInstance<TrafficLightColor>("Green");
 
             Console.WriteLine("Result = " + result);
             Console.WriteLine();
@@ -545,8 +542,7 @@ namespace com.galvenex.EnumMetadata.Demo
 
             // 1000 is used as a value outside the enum. The heading states the result, and the
             // line below prints whatever the call returns.
-            CbiType requestedType = EnumMetadataHelper.GetEnumInstance<CbiType>(1000);
-            var result = requestedType;
+            CbiType result = EnumMetadataHelper.GetEnumInstance<CbiType>(1000);
 
             Console.WriteLine("Result = " + result);
             Console.WriteLine();
@@ -558,8 +554,7 @@ namespace com.galvenex.EnumMetadata.Demo
 
             // "BadInput" is a name with no matching member. The printed value shows what the call
             // returns in that case.
-            TrafficLightColor requestedType = EnumMetadataHelper.GetEnumInstance<TrafficLightColor>("BadInput");
-            var result = requestedType;
+            TrafficLightColor result = EnumMetadataHelper.GetEnumInstance<TrafficLightColor>("BadInput");
 
             Console.WriteLine("Result = " + result);
             Console.WriteLine();
@@ -569,16 +564,11 @@ namespace com.galvenex.EnumMetadata.Demo
         {
             Console.WriteLine("**** FindEnumInstances method; dynamic enum; single match  ****");
 
-            // The expression tree describes "new TrafficLightColorInfo().Wavelength" and is passed
-            // without being compiled here. It names the info property to compare against 650.
-            // GetConstructor with an empty type array needs a public parameterless constructor.
-            // Otherwise it returns null, and Expression.New throws.
+            // The lambda is passed as an expression tree without being compiled here. It names the
+            // info property to compare against 650.
             IEnumerable<TrafficLightColor> filteredEnum =
                 EnumMetadataHelper.FindEnumInstances<TrafficLightColor, ITrafficLightColorInfo, int>
-                    (Expression.Lambda<Func<int>>
-                        (Expression.Property
-                            (Expression.New(typeof(TrafficLightColorInfo).GetConstructor(new Type[] { })),
-                             typeof(TrafficLightColorInfo).GetMethod("get_Wavelength"))),
+                    (() => new TrafficLightColorInfo().Wavelength,
                      650);
             // Count() and First() each enumerate the result. First() throws if there are no
             // matches, so this demo relies on at least one member having 650.
@@ -591,14 +581,9 @@ namespace com.galvenex.EnumMetadata.Demo
         {
             Console.WriteLine("**** FindEnumInstances method; dynamic enum, multiple matches  ****");
 
-            // The property is looked up by its getter name "get_IsMapped". Renaming the property
-            // makes GetMethod return null, and Expression.Property then throws.
             IEnumerable<ClientStatus> filteredEnum =
                 EnumMetadataHelper.FindEnumInstances<ClientStatus, IClientStatusInfo, bool>
-                    (Expression.Lambda<Func<bool>>
-                        (Expression.Property
-                            (Expression.New(typeof(ClientStatusInfo).GetConstructor(new Type[] { })),
-                             typeof(ClientStatusInfo).GetMethod("get_IsMapped"))),
+                    (() => new ClientStatusInfo().IsMapped,
                      true);
             // ElementAt(1) throws if fewer than two members match. This demo relies on at least
             // two members having IsMapped true.
@@ -614,10 +599,7 @@ namespace com.galvenex.EnumMetadata.Demo
 
             IEnumerable<TrafficLightColor> filteredEnum =
                 EnumMetadataHelper.FindEnumInstances<TrafficLightColor, ITrafficLightColorInfo, int>
-                    (Expression.Lambda<Func<int>>
-                        (Expression.Property
-                            (Expression.New(typeof(TrafficLightColorInfo).GetConstructor(new Type[] { })),
-                             typeof(TrafficLightColorInfo).GetMethod("get_Wavelength"))),
+                    (() => new TrafficLightColorInfo().Wavelength,
                      -99);
             // A no-match search should give back an empty sequence, not null. This line prints
             // True in that case, and Count() below then prints 0.
@@ -634,10 +616,7 @@ namespace com.galvenex.EnumMetadata.Demo
             // on that attribute type. It must also have a public parameterless constructor.
             IEnumerable<CbiType> filteredEnum =
                 EnumMetadataHelper.FindEnumInstances<CbiType, ICodeTableInfo, string>(
-                    Expression.Lambda<Func<string>>
-                        (Expression.Property(
-                            Expression.New(typeof(CodeTableInfoAttribute).GetConstructor(new Type[] { })),
-                             typeof(CodeTableInfoAttribute).GetMethod("get_MappedCode"))),
+                    () => new CodeTableInfoAttribute().MappedCode,
                      "NL");
             Console.WriteLine("Matches = " + filteredEnum.Count());
             Console.WriteLine("First Match = " + filteredEnum.First());
@@ -652,10 +631,7 @@ namespace com.galvenex.EnumMetadata.Demo
             // calls below need at least two of them.
             IEnumerable<HelpTopic> filteredEnum =
                 EnumMetadataHelper.FindEnumInstances<HelpTopic, IHelpTopicInfo, bool>
-                    (Expression.Lambda<Func<bool>>
-                        (Expression.Property
-                            (Expression.New(typeof(HelpTopicInfoAttribute).GetConstructor(new Type[] { })),
-                             typeof(HelpTopicInfoAttribute).GetMethod("get_IsContentCrossCompany"))),
+                    (() => new HelpTopicInfoAttribute().IsContentCrossCompany,
                      true);
             Console.WriteLine("Matches = " + filteredEnum.Count());
             Console.WriteLine("First Match = " + filteredEnum.ElementAt(0));
@@ -671,10 +647,7 @@ namespace com.galvenex.EnumMetadata.Demo
             // the empty result.
             IEnumerable<HelpTopic> filteredEnum =
                 EnumMetadataHelper.FindEnumInstances<HelpTopic, IHelpTopicInfo, string>
-                    (Expression.Lambda<Func<string>>
-                        (Expression.Property
-                            (Expression.New(typeof(HelpTopicInfoAttribute).GetConstructor(new Type[] { })),
-                             typeof(HelpTopicInfoAttribute).GetMethod("get_SkinName"))),
+                    (() => new HelpTopicInfoAttribute().SkinName,
                      "BadData");
             Console.WriteLine("Result is enum = " + (filteredEnum != null));
             Console.WriteLine("Matches = " + filteredEnum.Count());
@@ -689,10 +662,7 @@ namespace com.galvenex.EnumMetadata.Demo
             // enum: one key/value pair per member, with the Description text as the value.
             IList<KeyValuePair<CbiType, string>> extractedList =
                 EnumMetadataHelper.ExtractEnumList<CbiType, ICodeTableInfo, string>(
-                Expression.Lambda<Func<string>>
-                    (Expression.Property(
-                        Expression.New(typeof(CodeTableInfoAttribute).GetConstructor(new Type[] { })),
-                         typeof(CodeTableInfoAttribute).GetMethod("get_Description"))));
+                () => new CodeTableInfoAttribute().Description);
 
             // Single() throws if CbiType.UBI is missing from the list or appears more than once.
             // This demo therefore expects exactly one entry per member.
@@ -710,20 +680,14 @@ namespace com.galvenex.EnumMetadata.Demo
             // which members ExtractEnumList includes.
             IEnumerable<HelpTopic> filteredEnum =
                 EnumMetadataHelper.FindEnumInstances<HelpTopic, IHelpTopicInfo, bool>(
-                    Expression.Lambda<Func<bool>>
-                        (Expression.Property
-                            (Expression.New(typeof(HelpTopicInfoAttribute).GetConstructor(new Type[] { })),
-                             typeof(HelpTopicInfoAttribute).GetMethod("get_IsContentCrossCompany"))),
+                    () => new HelpTopicInfoAttribute().IsContentCrossCompany,
                      false);
 
             // The extra argument passes the filtered members as the source, so the list holds only
             // those members, each paired with its Id.
             IList<KeyValuePair<HelpTopic, string>> extractedList =
                 EnumMetadataHelper.ExtractEnumList<HelpTopic, IHelpTopicInfo, string>(
-                Expression.Lambda<Func<string>>
-                    (Expression.Property(
-                        Expression.New(typeof(HelpTopicInfoAttribute).GetConstructor(new Type[] { })),
-                         typeof(HelpTopicInfoAttribute).GetMethod("get_Id"))),
+                () => new HelpTopicInfoAttribute().Id,
                      filteredEnum
                 );
 
@@ -747,10 +711,7 @@ namespace com.galvenex.EnumMetadata.Demo
             // IntendedAction supplies the display string for every TrafficLightColor member.
             IList<KeyValuePair<TrafficLightColor, string>> extractedList =
                 EnumMetadataHelper.ExtractEnumList<TrafficLightColor, ITrafficLightColorInfo, string>(
-                Expression.Lambda<Func<string>>
-                    (Expression.Property(
-                        Expression.New(typeof(TrafficLightColorInfo).GetConstructor(new Type[] { })),
-                         typeof(TrafficLightColorInfo).GetMethod("get_IntendedAction"))));
+                () => new TrafficLightColorInfo().IntendedAction);
 
             var result =
                 extractedList.Where(kvp => kvp.Key == TrafficLightColor.Green).Single().Value;
@@ -765,18 +726,12 @@ namespace com.galvenex.EnumMetadata.Demo
             // Only members with IsColorBlind true are kept as the source for the list below.
             IEnumerable<TrafficLightColor> filteredEnum =
                 EnumMetadataHelper.FindEnumInstances<TrafficLightColor, ITrafficLightColorInfo, bool>(
-                    Expression.Lambda<Func<bool>>
-                        (Expression.Property
-                            (Expression.New(typeof(TrafficLightColorInfo).GetConstructor(new Type[] { })),
-                             typeof(TrafficLightColorInfo).GetMethod("get_IsColorBlind"))),
+                    () => new TrafficLightColorInfo().IsColorBlind,
                      true);
 
             IList<KeyValuePair<TrafficLightColor, string>> extractedList =
                 EnumMetadataHelper.ExtractEnumList<TrafficLightColor, ITrafficLightColorInfo, string>(
-                Expression.Lambda<Func<string>>
-                    (Expression.Property(
-                        Expression.New(typeof(TrafficLightColorInfo).GetConstructor(new Type[] { })),
-                         typeof(TrafficLightColorInfo).GetMethod("get_IntendedAction"))),
+                () => new TrafficLightColorInfo().IntendedAction,
                      filteredEnum
                 );
 
