@@ -135,9 +135,9 @@ namespace com.galvenex.EnumMetadata.Demo
       var result = HelpTopic.ConstructionView.Info().Id;
       Debug.WriteLine("Result = " + result);
 
-      // Passing null through the string cast picks the WriteLine(string) overload explicitly and
-      // writes an empty line, which separates one test's output from the next in the debug window.
-      Debug.WriteLine((string)null);
+      // Passing null picks the WriteLine(string) overload and writes an empty line, which
+      // separates one test's output from the next in the debug window.
+      Debug.WriteLine(null);
     }
 
     /// <summary>
@@ -154,7 +154,7 @@ namespace com.galvenex.EnumMetadata.Demo
 
       Debug.WriteLine("Result = " + result);
 
-      Debug.WriteLine((string)null);
+      Debug.WriteLine(null);
     }
 
 
@@ -174,7 +174,7 @@ namespace com.galvenex.EnumMetadata.Demo
 
       Debug.WriteLine("Result = " + result);
 
-      Debug.WriteLine((string)null);
+      Debug.WriteLine(null);
     }
 
 
@@ -194,7 +194,7 @@ namespace com.galvenex.EnumMetadata.Demo
 
       Debug.WriteLine("Result = " + result);
 
-      Debug.WriteLine((string)null);
+      Debug.WriteLine(null);
     }
 
     /// <summary>
@@ -207,7 +207,7 @@ namespace com.galvenex.EnumMetadata.Demo
       var result = ClientStatus.Active.Info().Description;
       Debug.WriteLine("Result = " + result);
 
-      Debug.WriteLine((string)null);
+      Debug.WriteLine(null);
     }
 
 
@@ -236,7 +236,7 @@ namespace com.galvenex.EnumMetadata.Demo
         Debug.WriteLine("Result = " + result);
       }
 
-      Debug.WriteLine((string)null);
+      Debug.WriteLine(null);
     }
 
 
@@ -264,7 +264,7 @@ namespace com.galvenex.EnumMetadata.Demo
         Debug.WriteLine("Result = " + result);
       }
 
-      Debug.WriteLine((string)null);
+      Debug.WriteLine(null);
     }
 
     /// <summary>
@@ -289,7 +289,7 @@ namespace com.galvenex.EnumMetadata.Demo
         Debug.WriteLine("Result = " + result);
       }
 
-      Debug.WriteLine((string)null);
+      Debug.WriteLine(null);
     }
 
 
@@ -321,7 +321,7 @@ namespace com.galvenex.EnumMetadata.Demo
         Debug.WriteLine("Result = " + result);
       }
 
-      Debug.WriteLine((string)null);
+      Debug.WriteLine(null);
     }
 
     /// <summary>
@@ -351,7 +351,7 @@ namespace com.galvenex.EnumMetadata.Demo
         Debug.WriteLine("Result = " + result);
       }
 
-      Debug.WriteLine((string)null);
+      Debug.WriteLine(null);
     }
 
     /// <summary>
@@ -377,7 +377,7 @@ namespace com.galvenex.EnumMetadata.Demo
         Debug.WriteLine("Result = " + result);
       }
 
-      Debug.WriteLine((string)null);
+      Debug.WriteLine(null);
     }
 
 
@@ -402,7 +402,7 @@ namespace com.galvenex.EnumMetadata.Demo
 
       Debug.WriteLine("Result = " + result);
 
-      Debug.WriteLine((string)null);
+      Debug.WriteLine(null);
     }
 
     /// <summary>
@@ -428,7 +428,7 @@ namespace com.galvenex.EnumMetadata.Demo
 
       Debug.WriteLine("Result = " + result);
 
-      Debug.WriteLine((string)null);
+      Debug.WriteLine(null);
     }
 
 
@@ -454,7 +454,7 @@ namespace com.galvenex.EnumMetadata.Demo
 
       Debug.WriteLine("Result = " + result);
 
-      Debug.WriteLine((string)null);
+      Debug.WriteLine(null);
     }
 
     #endregion
@@ -481,7 +481,7 @@ namespace com.galvenex.EnumMetadata.Demo
 
       Debug.WriteLine("Result = " + result);
 
-      Debug.WriteLine((string)null);
+      Debug.WriteLine(null);
     }
 
     /// <summary>
@@ -498,13 +498,13 @@ namespace com.galvenex.EnumMetadata.Demo
       { Cbi = CbiType.UBI};
 
       // Since the nullable property has a value, the extraction succeeds.
-      var attr = (ICodeTableInfo)((Enum)instance.Cbi).GetEnumInstanceAttribute(typeof(CodeTableInfoAttribute));
+      var attr = (ICodeTableInfo)instance.Cbi.GetEnumInstanceAttribute(typeof(CodeTableInfoAttribute));
       // Key reason to use GetEnumInstanceAttribute, can unbox to custom attribute interface (or attribute).
       var result = attr.MappedId;
 
       Debug.WriteLine("Result = " + result);
 
-      Debug.WriteLine((string)null);
+      Debug.WriteLine(null);
     }
 
 
@@ -530,9 +530,9 @@ namespace com.galvenex.EnumMetadata.Demo
 
       try
       {
-        // Cbi is empty, so the cast to Enum yields a null reference. That null is the input that
+        // Cbi is empty, so boxing it to Enum yields a null reference. That null is the input that
         // is expected to make the call throw ArgumentException.
-        var attr = (ICodeTableInfo)((Enum)instance.Cbi).GetEnumInstanceAttribute(typeof(CodeTableInfoAttribute));
+        var attr = (ICodeTableInfo)instance.Cbi.GetEnumInstanceAttribute(typeof(CodeTableInfoAttribute));
         // Key reason to use GetEnumInstanceAttribute, can unbox to custom attribute interface (or attribute).
 
         Debug.WriteLine("Result = " + result);
@@ -543,7 +543,7 @@ namespace com.galvenex.EnumMetadata.Demo
         Debug.WriteLine("Result = " + result);
       }
 
-      Debug.WriteLine((string)null);
+      Debug.WriteLine(null);
     }
 
 
@@ -567,7 +567,7 @@ namespace com.galvenex.EnumMetadata.Demo
       {
         // A null sought type is passed with a valid value so that the missing type is the only bad
         // input. attr is never read; the test only checks for the exception.
-        var attr = (ICodeTableInfo)((Enum)instance.Cbi).GetEnumInstanceAttribute(null);
+        var attr = (ICodeTableInfo)instance.Cbi.GetEnumInstanceAttribute(null);
 
         Debug.WriteLine("Result = " + result);
       }
@@ -577,7 +577,7 @@ namespace com.galvenex.EnumMetadata.Demo
         Debug.WriteLine("Result = " + result);
       }
 
-      Debug.WriteLine((string)null);
+      Debug.WriteLine(null);
     }
 
     /// <summary>
@@ -599,7 +599,7 @@ namespace com.galvenex.EnumMetadata.Demo
 
       Debug.WriteLine("Result = " + result);
 
-      Debug.WriteLine((string)null);
+      Debug.WriteLine(null);
     }
 
 
@@ -619,13 +619,13 @@ namespace com.galvenex.EnumMetadata.Demo
       };
 
       // Since the nullable property has a value, the extraction succeeds.
-      var attr = (EnumDynamicInfoAttribute)((Enum)instance.ClientStatus).GetEnumInstanceAttribute(typeof(EnumDynamicInfoAttribute));
+      var attr = (EnumDynamicInfoAttribute)instance.ClientStatus.GetEnumInstanceAttribute(typeof(EnumDynamicInfoAttribute));
       // Key reason to use GetEnumInstanceAttribute, can unbox to custom attribute interface (or attribute).
       var result = attr.Info;
 
       Debug.WriteLine("Result = " + result);
 
-      Debug.WriteLine((string)null);
+      Debug.WriteLine(null);
     }
 
 
@@ -649,9 +649,9 @@ namespace com.galvenex.EnumMetadata.Demo
 
       try
       {
-        // ClientStatus is empty, so the cast produces a null Enum reference, just as in the static
+        // ClientStatus is empty, so boxing produces a null Enum reference, just as in the static
         // empty-nullable test.
-        var attr = (EnumDynamicInfoAttribute)((Enum)instance.ClientStatus).GetEnumInstanceAttribute(typeof(EnumDynamicInfoAttribute));
+        var attr = (EnumDynamicInfoAttribute)instance.ClientStatus.GetEnumInstanceAttribute(typeof(EnumDynamicInfoAttribute));
         // Key reason to use GetEnumInstanceAttribute, can unbox to custom attribute interface (or attribute).
 
         Debug.WriteLine("Result = " + result);
@@ -662,7 +662,7 @@ namespace com.galvenex.EnumMetadata.Demo
         Debug.WriteLine("Result = " + result);
       }
 
-      Debug.WriteLine((string)null);
+      Debug.WriteLine(null);
     }
 
 
@@ -687,7 +687,7 @@ namespace com.galvenex.EnumMetadata.Demo
       {
         // A null sought type is passed with a value that is present, so the failure can only come
         // from the missing type.
-        var attr = (EnumDynamicInfoAttribute)((Enum)instance.ClientStatus).GetEnumInstanceAttribute(null);
+        var attr = (EnumDynamicInfoAttribute)instance.ClientStatus.GetEnumInstanceAttribute(null);
 
         Debug.WriteLine("Result = " + result);
       }
@@ -697,7 +697,7 @@ namespace com.galvenex.EnumMetadata.Demo
         Debug.WriteLine("Result = " + result);
       }
 
-      Debug.WriteLine((string)null);
+      Debug.WriteLine(null);
     }
 
 
@@ -718,13 +718,13 @@ namespace com.galvenex.EnumMetadata.Demo
 
       // attr is dereferenced without a null check. This step depends on the lax call returning an
       // instance even when the boxed input is null.
-      var attr = (ICodeTableInfo)((Enum)instance.Cbi).GetEnumInstanceAttributeLax(typeof(CodeTableInfoAttribute));
+      var attr = (ICodeTableInfo)instance.Cbi.GetEnumInstanceAttributeLax(typeof(CodeTableInfoAttribute));
       // Key reason to use GetEnumInstanceAttribute, can unbox to custom attribute interface (or attribute).
       var result = attr.MappedId;
 
       Debug.WriteLine("Result = " + result);
 
-      Debug.WriteLine((string)null);
+      Debug.WriteLine(null);
     }
 
     /// <summary>
@@ -745,13 +745,13 @@ namespace com.galvenex.EnumMetadata.Demo
       };
 
       // Since the nullable property has a value, the extraction succeeds.
-      var attr = (ICodeTableInfo)((Enum)instance.Cbi).GetEnumInstanceAttributeLax(typeof(CodeTableInfoAttribute));
+      var attr = (ICodeTableInfo)instance.Cbi.GetEnumInstanceAttributeLax(typeof(CodeTableInfoAttribute));
       // Key reason to use GetEnumInstanceAttribute, can unbox to custom attribute interface (or attribute).
       var result = attr.MappedId;
 
       Debug.WriteLine("Result = " + result);
 
-      Debug.WriteLine((string)null);
+      Debug.WriteLine(null);
     }
 
 
@@ -773,14 +773,14 @@ namespace com.galvenex.EnumMetadata.Demo
 
       // attr.Info is read right after this call without a null check, so the lax call must return
       // an attribute for an empty ClientStatus as well.
-      var attr = (EnumDynamicInfoAttribute)((Enum)instance.ClientStatus).GetEnumInstanceAttributeLax(typeof(EnumDynamicInfoAttribute));
+      var attr = (EnumDynamicInfoAttribute)instance.ClientStatus.GetEnumInstanceAttributeLax(typeof(EnumDynamicInfoAttribute));
 
       // Key reason to use GetEnumInstanceAttribute, can unbox to custom attribute interface (or attribute).
       var result = attr.Info;
 
       Debug.WriteLine("Result = " + result);
 
-      Debug.WriteLine((string)null);
+      Debug.WriteLine(null);
     }
 
     /// <summary>
@@ -801,14 +801,14 @@ namespace com.galvenex.EnumMetadata.Demo
       };
 
       // Since the nullable property has a value, the extraction succeeds.
-      var attr = (EnumDynamicInfoAttribute)((Enum)instance.ClientStatus).GetEnumInstanceAttributeLax(typeof(EnumDynamicInfoAttribute));
+      var attr = (EnumDynamicInfoAttribute)instance.ClientStatus.GetEnumInstanceAttributeLax(typeof(EnumDynamicInfoAttribute));
 
       // Key reason to use GetEnumInstanceAttribute, can unbox to custom attribute interface (or attribute).
       var result = attr.Info;
 
       Debug.WriteLine("Result = " + result);
 
-      Debug.WriteLine((string)null);
+      Debug.WriteLine(null);
     }
 
     #endregion
@@ -826,7 +826,7 @@ namespace com.galvenex.EnumMetadata.Demo
 
       Debug.WriteLine("Result = " + result);
 
-      Debug.WriteLine((string)null);
+      Debug.WriteLine(null);
     }
 
     public static void GetEnumInstance_String_Success()
@@ -839,7 +839,7 @@ namespace com.galvenex.EnumMetadata.Demo
 
       Debug.WriteLine("Result = " + result);
 
-      Debug.WriteLine((string)null);
+      Debug.WriteLine(null);
     }
 
     public static void GetEnumInstance_BadInt_Failure()
@@ -852,7 +852,7 @@ namespace com.galvenex.EnumMetadata.Demo
 
       Debug.WriteLine("Result = " + result);
 
-      Debug.WriteLine((string)null);
+      Debug.WriteLine(null);
     }
 
     public static void GetEnumInstance_BadString_Failure()
@@ -865,7 +865,7 @@ namespace com.galvenex.EnumMetadata.Demo
 
       Debug.WriteLine("Result = " + result);
 
-      Debug.WriteLine((string)null);
+      Debug.WriteLine(null);
     }
 
     #endregion
@@ -895,7 +895,7 @@ namespace com.galvenex.EnumMetadata.Demo
 
       Debug.WriteLine("First Match = " + result.First());
 
-      Debug.WriteLine((string)null);
+      Debug.WriteLine(null);
     }
 
 
@@ -921,7 +921,7 @@ namespace com.galvenex.EnumMetadata.Demo
 
       Debug.WriteLine("Second Match = " + result.ElementAt(1));
 
-      Debug.WriteLine((string)null);
+      Debug.WriteLine(null);
     }
 
     /// <summary>
@@ -945,7 +945,7 @@ namespace com.galvenex.EnumMetadata.Demo
       // sequence.
       Debug.WriteLine("Matches = " + result.Count());
 
-      Debug.WriteLine((string)null);
+      Debug.WriteLine(null);
     }
 
 
@@ -968,7 +968,7 @@ namespace com.galvenex.EnumMetadata.Demo
 
       Debug.WriteLine("First Match = " + result.First());
 
-      Debug.WriteLine((string)null);
+      Debug.WriteLine(null);
     }
 
 
@@ -992,7 +992,7 @@ namespace com.galvenex.EnumMetadata.Demo
 
       Debug.WriteLine("Second Match = " + result.ElementAt(1));
 
-      Debug.WriteLine((string)null);
+      Debug.WriteLine(null);
     }
 
     /// <summary>
@@ -1013,7 +1013,7 @@ namespace com.galvenex.EnumMetadata.Demo
 
       Debug.WriteLine("Matches = " + result.Count());
 
-      Debug.WriteLine((string)null);
+      Debug.WriteLine(null);
     }
 
     #endregion
@@ -1045,7 +1045,7 @@ namespace com.galvenex.EnumMetadata.Demo
 
       Debug.WriteLine("Result = " + result);
 
-      Debug.WriteLine((string)null);
+      Debug.WriteLine(null);
     }
 
 
@@ -1088,7 +1088,7 @@ namespace com.galvenex.EnumMetadata.Demo
 
       Debug.WriteLine("Display Value of First Match = " + result);
 
-      Debug.WriteLine((string)null);
+      Debug.WriteLine(null);
     }
 
 
@@ -1113,7 +1113,7 @@ namespace com.galvenex.EnumMetadata.Demo
 
       Debug.WriteLine("Result = " + result);
 
-      Debug.WriteLine((string)null);
+      Debug.WriteLine(null);
     }
 
 
@@ -1150,7 +1150,7 @@ namespace com.galvenex.EnumMetadata.Demo
 
       Debug.WriteLine("Display Value of First Match = " + result);
 
-      Debug.WriteLine((string)null);
+      Debug.WriteLine(null);
     }
 
     #endregion
@@ -1163,7 +1163,7 @@ namespace com.galvenex.EnumMetadata.Demo
     {
       /// <summary>
       /// Nullable enum properties let the tests represent "no value", which turns into a null Enum
-      /// when cast.
+      /// when boxed.
       /// </summary>
       public CbiType? Cbi { get; set; }
 
