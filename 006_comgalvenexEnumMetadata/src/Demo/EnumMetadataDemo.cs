@@ -360,8 +360,8 @@ namespace com.galvenex.EnumMetadata.Demo {
             Enum e = null;
             // The null receiver goes through the lax path. Reading Id on the next line assumes
             // InfoLax returns an object rather than null.
-            var ClientStatusInfo = e.InfoLax<ClientStatusInfo>();
-            var result = ClientStatusInfo.Id;
+            var clientStatusInfo = e.InfoLax<ClientStatusInfo>();
+            var result = clientStatusInfo.Id;
 
             stringBuilder.AppendLine("Result = " + result);
 
@@ -379,13 +379,13 @@ namespace com.galvenex.EnumMetadata.Demo {
             stringBuilder.AppendLine("usage: see code");
 
             //bad Cbi enum
-            CbiType CbiType = EnumMetadataHelper.GetEnumInstance<CbiType>(999);
+            CbiType cbiType = EnumMetadataHelper.GetEnumInstance<CbiType>(999);
 
             //get some Cbi info
-            var CbiInfo = CbiType.InfoLax<CodeTableInfoAttribute>();
+            var cbiInfo = cbiType.InfoLax<CodeTableInfoAttribute>();
             // MappedId is read from whatever the lax call returned for the undefined value, so the
             // printed result is that object's value rather than an exception.
-            var result = CbiInfo.MappedId;
+            var result = cbiInfo.MappedId;
 
             stringBuilder.AppendLine("Result = " + result);
 
@@ -403,11 +403,11 @@ namespace com.galvenex.EnumMetadata.Demo {
             stringBuilder.AppendLine("usage: see code");
 
             //bad ClientStauts enum
-            ClientStatus ClientStatus = EnumMetadataHelper.GetEnumInstance<ClientStatus>(999);
+            ClientStatus clientStatus = EnumMetadataHelper.GetEnumInstance<ClientStatus>(999);
 
             //get some ClientStatus info
-            var ClientStatusInfo = ClientStatus.InfoLax<ClientStatusInfo>();
-            var result = ClientStatusInfo.Id;
+            var clientStatusInfo = clientStatus.InfoLax<ClientStatusInfo>();
+            var result = clientStatusInfo.Id;
 
             stringBuilder.AppendLine("Result = " + result);
 
@@ -426,11 +426,11 @@ namespace com.galvenex.EnumMetadata.Demo {
             stringBuilder.AppendLine("**** GetEnumInstanceAttribute method; valid enum provided  ****");
             stringBuilder.AppendLine("usage: see code");
 
-            CbiType CbiType = CbiType.UBI;
+            CbiType cbiType = CbiType.UBI;
             // The attribute type is passed as a Type, so the return value is cast. A cast to the
             // wrong interface would throw InvalidCastException, and that is not caught here.
-            var CodeTableInfoAttribute = (ICodeTableInfo)CbiType.GetEnumInstanceAttribute(typeof(CodeTableInfoAttribute));
-            var result = CodeTableInfoAttribute.MappedId;
+            var codeTableInfo = (ICodeTableInfo)cbiType.GetEnumInstanceAttribute(typeof(CodeTableInfoAttribute));
+            var result = codeTableInfo.MappedId;
 
             stringBuilder.AppendLine("Result = " + result);
 
@@ -446,11 +446,11 @@ namespace com.galvenex.EnumMetadata.Demo {
             stringBuilder.AppendLine("**** GetEnumInstanceAttribute method; valid enum provided in nullable property  ****");
             stringBuilder.AppendLine("usage: see code");
 
-            ClassWithNullableEnumProperty ClassWithNullableEnumProperty = new ClassWithNullableEnumProperty { Cbi = CbiType.UBI };
+            ClassWithNullableEnumProperty classWithNullableEnumProperty = new ClassWithNullableEnumProperty { Cbi = CbiType.UBI };
             // Cbi is a Nullable<CbiType> holding a value. This exercises the nullable receiver
             // path as opposed to the plain enum above.
-            var CodeTableInfoAttribute = (ICodeTableInfo)ClassWithNullableEnumProperty.Cbi.GetEnumInstanceAttribute(typeof(CodeTableInfoAttribute));
-            var result = CodeTableInfoAttribute.MappedId;
+            var codeTableInfo = (ICodeTableInfo)classWithNullableEnumProperty.Cbi.GetEnumInstanceAttribute(typeof(CodeTableInfoAttribute));
+            var result = codeTableInfo.MappedId;
 
             stringBuilder.AppendLine("Result = " + result);
 
@@ -469,14 +469,14 @@ namespace com.galvenex.EnumMetadata.Demo {
 
             // Cbi is left null on purpose, so the nullable receiver has no value when the call
             // below runs.
-            ClassWithNullableEnumProperty ClassWithNullableEnumProperty = new ClassWithNullableEnumProperty { Cbi = null };
+            ClassWithNullableEnumProperty classWithNullableEnumProperty = new ClassWithNullableEnumProperty { Cbi = null };
 
             // result starts empty. If the call does not throw, the line prints "Result = " with
             // nothing after it, because the attribute is never read into result.
             string result = string.Empty;
             try
             {
-                var CodeTableInfoAttribute = (ICodeTableInfo)ClassWithNullableEnumProperty.Cbi.GetEnumInstanceAttribute(typeof(CodeTableInfoAttribute));
+                var codeTableInfo = (ICodeTableInfo)classWithNullableEnumProperty.Cbi.GetEnumInstanceAttribute(typeof(CodeTableInfoAttribute));
                 stringBuilder.AppendLine("Result = " + result);
             }
             catch (ArgumentException)
@@ -498,14 +498,14 @@ namespace com.galvenex.EnumMetadata.Demo {
             stringBuilder.AppendLine("**** GetEnumInstanceAttribute method; no output type provided; throws ****");
             stringBuilder.AppendLine("usage: see code");
 
-            ClassWithNullableEnumProperty ClassWithNullableEnumProperty = new ClassWithNullableEnumProperty { Cbi = CbiType.UBI };
+            ClassWithNullableEnumProperty classWithNullableEnumProperty = new ClassWithNullableEnumProperty { Cbi = CbiType.UBI };
 
             string result = string.Empty;
             try
             {
                 // A null Type is passed for the sought attribute while the receiver holds a valid
                 // value, so the only bad input is the missing type.
-                var CodeTableInfoAttribute = (ICodeTableInfo)ClassWithNullableEnumProperty.Cbi.GetEnumInstanceAttribute(null);
+                var codeTableInfo = (ICodeTableInfo)classWithNullableEnumProperty.Cbi.GetEnumInstanceAttribute(null);
                 stringBuilder.AppendLine("Result = " + result);
             }
             catch (ArgumentException)
@@ -527,11 +527,11 @@ namespace com.galvenex.EnumMetadata.Demo {
             stringBuilder.AppendLine("**** GetEnumInstanceAttribute method; dynamic; valid inputs provided  ****");
             stringBuilder.AppendLine("usage: see code");
 
-            ClientStatus ClientStatus = ClientStatus.Active;
+            ClientStatus clientStatus = ClientStatus.Active;
             // Here the attribute type asked for is EnumDynamicInfoAttribute itself. The cast
             // therefore targets the concrete attribute class rather than a metadata interface.
-            var EnumDynamicInfoAttribute = (EnumDynamicInfoAttribute)ClientStatus.GetEnumInstanceAttribute(typeof(EnumDynamicInfoAttribute));
-            var result = EnumDynamicInfoAttribute.Info;
+            var enumDynamicInfoAttribute = (EnumDynamicInfoAttribute)clientStatus.GetEnumInstanceAttribute(typeof(EnumDynamicInfoAttribute));
+            var result = enumDynamicInfoAttribute.Info;
 
             stringBuilder.AppendLine("Result = " + result);
 
@@ -548,9 +548,9 @@ namespace com.galvenex.EnumMetadata.Demo {
             stringBuilder.AppendLine("**** GetEnumInstanceAttribute method; dynamic; filled nullable enum prop provided  ****");
             stringBuilder.AppendLine("usage: see code");
 
-            var ClassWithNullableEnumProperty = new ClassWithNullableEnumProperty { ClientStatus = ClientStatus.Active };
-            var EnumDynamicInfoAttribute = (EnumDynamicInfoAttribute)ClassWithNullableEnumProperty.ClientStatus.GetEnumInstanceAttribute(typeof(EnumDynamicInfoAttribute));
-            var result = EnumDynamicInfoAttribute.Info;
+            var classWithNullableEnumProperty = new ClassWithNullableEnumProperty { ClientStatus = ClientStatus.Active };
+            var enumDynamicInfoAttribute = (EnumDynamicInfoAttribute)classWithNullableEnumProperty.ClientStatus.GetEnumInstanceAttribute(typeof(EnumDynamicInfoAttribute));
+            var result = enumDynamicInfoAttribute.Info;
 
             stringBuilder.AppendLine("Result = " + result);
 
@@ -569,13 +569,13 @@ namespace com.galvenex.EnumMetadata.Demo {
 
             // ClientStatus is left null, mirroring the non-dynamic empty-nullable case for the
             // dynamic enum.
-            var ClassWithNullableEnumProperty = new ClassWithNullableEnumProperty { ClientStatus = null };
+            var classWithNullableEnumProperty = new ClassWithNullableEnumProperty { ClientStatus = null };
 
             // As in the non-dynamic case, result stays empty if the call unexpectedly succeeds.
             string result = string.Empty;
             try
             {
-                var EnumDynamicInfoAttribute = (EnumDynamicInfoAttribute)ClassWithNullableEnumProperty.ClientStatus.GetEnumInstanceAttribute(typeof(EnumDynamicInfoAttribute));
+                var enumDynamicInfoAttribute = (EnumDynamicInfoAttribute)classWithNullableEnumProperty.ClientStatus.GetEnumInstanceAttribute(typeof(EnumDynamicInfoAttribute));
                 stringBuilder.AppendLine("Result = " + result);
             }
             catch (ArgumentException)
@@ -597,12 +597,12 @@ namespace com.galvenex.EnumMetadata.Demo {
             stringBuilder.AppendLine("**** GetEnumInstanceAttribute method; dynamic; no output type provided; throws ****");
             stringBuilder.AppendLine("usage: see code");
 
-            var ClassWithNullableEnumProperty = new ClassWithNullableEnumProperty { ClientStatus = ClientStatus.Active };
+            var classWithNullableEnumProperty = new ClassWithNullableEnumProperty { ClientStatus = ClientStatus.Active };
 
             string result = string.Empty;
             try
             {
-                var EnumDynamicInfoAttribute = (EnumDynamicInfoAttribute)ClassWithNullableEnumProperty.ClientStatus.GetEnumInstanceAttribute(null);
+                var enumDynamicInfoAttribute = (EnumDynamicInfoAttribute)classWithNullableEnumProperty.ClientStatus.GetEnumInstanceAttribute(null);
                 stringBuilder.AppendLine("Result = " + result);
             }
             catch (ArgumentException)
@@ -626,11 +626,11 @@ namespace com.galvenex.EnumMetadata.Demo {
             stringBuilder.AppendLine("**** GetEnumInstanceAttributeLax method; empty nullable enum prop provided  ****");
             stringBuilder.AppendLine("usage: see code");
 
-            ClassWithNullableEnumProperty ClassWithNullableEnumProperty = new ClassWithNullableEnumProperty { Cbi = null };
+            ClassWithNullableEnumProperty classWithNullableEnumProperty = new ClassWithNullableEnumProperty { Cbi = null };
             // The lax call on an empty nullable is expected to return an object. The cast and the
             // MappedId read assume it is not null.
-            var CodeTableInfoAttribute = (ICodeTableInfo)ClassWithNullableEnumProperty.Cbi.GetEnumInstanceAttributeLax(typeof(CodeTableInfoAttribute));
-            var result = CodeTableInfoAttribute.MappedId;
+            var codeTableInfo = (ICodeTableInfo)classWithNullableEnumProperty.Cbi.GetEnumInstanceAttributeLax(typeof(CodeTableInfoAttribute));
+            var result = codeTableInfo.MappedId;
 
             stringBuilder.AppendLine("Result = " + result);
 
@@ -649,10 +649,10 @@ namespace com.galvenex.EnumMetadata.Demo {
 
             // The undefined value is wrapped in the nullable property, so the lax call sees a
             // value that is present but undefined, unlike the empty case above.
-            CbiType CbiType = EnumMetadataHelper.GetEnumInstance<CbiType>(999);
-            ClassWithNullableEnumProperty ClassWithNullableEnumProperty = new ClassWithNullableEnumProperty { Cbi = CbiType };
-            var CodeTableInfoAttribute = (ICodeTableInfo)ClassWithNullableEnumProperty.Cbi.GetEnumInstanceAttributeLax(typeof(CodeTableInfoAttribute));
-            var result = CodeTableInfoAttribute.MappedId;
+            CbiType cbiType = EnumMetadataHelper.GetEnumInstance<CbiType>(999);
+            ClassWithNullableEnumProperty classWithNullableEnumProperty = new ClassWithNullableEnumProperty { Cbi = cbiType };
+            var codeTableInfo = (ICodeTableInfo)classWithNullableEnumProperty.Cbi.GetEnumInstanceAttributeLax(typeof(CodeTableInfoAttribute));
+            var result = codeTableInfo.MappedId;
 
             stringBuilder.AppendLine("Result = " + result);
 
@@ -669,11 +669,11 @@ namespace com.galvenex.EnumMetadata.Demo {
             stringBuilder.AppendLine("**** GetEnumInstanceAttribute method; dynamic;null enum provided  ****");
             stringBuilder.AppendLine("usage: see code");
 
-            var ClassWithNullableEnumProperty = new ClassWithNullableEnumProperty { ClientStatus = null };
+            var classWithNullableEnumProperty = new ClassWithNullableEnumProperty { ClientStatus = null };
             // The cast and the Info read assume the lax call returns an EnumDynamicInfoAttribute
             // even though the receiver is null.
-            var EnumDynamicInfoAttribute = (EnumDynamicInfoAttribute)ClassWithNullableEnumProperty.ClientStatus.GetEnumInstanceAttributeLax(typeof(EnumDynamicInfoAttribute));
-            var result = EnumDynamicInfoAttribute.Info;
+            var enumDynamicInfoAttribute = (EnumDynamicInfoAttribute)classWithNullableEnumProperty.ClientStatus.GetEnumInstanceAttributeLax(typeof(EnumDynamicInfoAttribute));
+            var result = enumDynamicInfoAttribute.Info;
 
             stringBuilder.AppendLine("Result = " + result);
 
@@ -688,12 +688,10 @@ namespace com.galvenex.EnumMetadata.Demo {
             stringBuilder.AppendLine("**** GetEnumInstanceAttribute method; dynamic;  invalid enum provided  ****");
             stringBuilder.AppendLine("usage: see code");
 
-            // var infers ClientStatus here. Inside this method the local then hides the enum type
-            // name of the same spelling.
-            var ClientStatus = EnumMetadataHelper.GetEnumInstance<ClientStatus>(999);
-            var ClassWithNullableEnumProperty = new ClassWithNullableEnumProperty { ClientStatus = ClientStatus };
-            var EnumDynamicInfoAttribute = (EnumDynamicInfoAttribute)ClassWithNullableEnumProperty.ClientStatus.GetEnumInstanceAttributeLax(typeof(EnumDynamicInfoAttribute));
-            var result = EnumDynamicInfoAttribute.Info;
+            var clientStatus = EnumMetadataHelper.GetEnumInstance<ClientStatus>(999);
+            var classWithNullableEnumProperty = new ClassWithNullableEnumProperty { ClientStatus = clientStatus };
+            var enumDynamicInfoAttribute = (EnumDynamicInfoAttribute)classWithNullableEnumProperty.ClientStatus.GetEnumInstanceAttributeLax(typeof(EnumDynamicInfoAttribute));
+            var result = enumDynamicInfoAttribute.Info;
 
             stringBuilder.AppendLine("Result = " + result);
 
