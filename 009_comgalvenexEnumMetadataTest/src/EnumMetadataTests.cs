@@ -180,7 +180,7 @@ namespace com.galvenex.EnumMetadata.Test {
             var cs  = EnumMetadataHelper.GetEnumInstance<ClientStatus>(999);
             // The cast to Enum selects the overload that takes the base Enum type, which is the
             // one the null and bad-value cases go through.
-            var csi = EnumMetadataHelper.InfoLax<ClientStatusInfo>((Enum)cs);
+            var csi = EnumMetadataHelper.InfoLax<ClientStatusInfo>(cs);
 
             Assert.AreEqual(csi.Code,null);
         }

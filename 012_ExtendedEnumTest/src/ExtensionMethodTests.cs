@@ -183,8 +183,8 @@ namespace ExtendedEnumTest
         [TestMethod]
         public void GetEnumInstance_String_Success()
         {
-            TrafficLightColor cannotProceedColor = EnumExtensions.GetEnumInstance<TrafficLightColor>("Green");
-            Assert.AreEqual(TrafficLightColor.Green, cannotProceedColor);
+            TrafficLightColor proceedColor = EnumExtensions.GetEnumInstance<TrafficLightColor>("Green");
+            Assert.AreEqual(TrafficLightColor.Green, proceedColor);
         }
 
         [TestMethod, ExpectedException(typeof(ArgumentException), "Bad string input to the GetEnumInstance method should result in an ArgumentException being thrown")]
@@ -290,9 +290,9 @@ namespace ExtendedEnumTest
 
             // Single() also checks that the list holds exactly one entry per enum value, and
             // throws if UBI appears zero or more than once.
-            var nlKeyValuePair = allCodeTableValues.Where(kvp => kvp.Key == CbiType.UBI).Single();
+            var ubiKeyValuePair = allCodeTableValues.Where(kvp => kvp.Key == CbiType.UBI).Single();
 
-            Assert.AreEqual("Unreported Business Interest", nlKeyValuePair.Value);
+            Assert.AreEqual("Unreported Business Interest", ubiKeyValuePair.Value);
         }
 
         [TestMethod]
