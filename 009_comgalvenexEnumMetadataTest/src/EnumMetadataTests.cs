@@ -178,8 +178,6 @@ namespace com.galvenex.EnumMetadata.Test {
             // As with the static case, 999 is not kept but replaced, so the value passed below is
             // the replacement value for ClientStatus.
             var cs  = EnumMetadataHelper.GetEnumInstance<ClientStatus>(999);
-            // The cast to Enum selects the overload that takes the base Enum type, which is the
-            // one the null and bad-value cases go through.
             var csi = EnumMetadataHelper.InfoLax<ClientStatusInfo>(cs);
 
             Assert.AreEqual(csi.Code,null);

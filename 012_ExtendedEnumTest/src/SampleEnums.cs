@@ -1,26 +1,11 @@
-using System;
 using com.galvenex.ExtendedEnum;
 using com.galvenex.ExtendedEnum.Attributes;
 
 namespace com.galvenex.EnumMetadata.Samples
 {
     // The sample enums that ExtensionMethodTests runs on, declared with ExtendedEnum's attributes
-    // (the Samples folders use Core's); same members and data as the other Samples folders.
-
-    public interface ICodeTableInfo
-    {
-        int MappedId { get; set; }
-        string MappedCode { get; set; }
-        string Description { get; set; }
-    }
-
-    [AttributeUsage(AttributeTargets.Field, AllowMultiple = false, Inherited = false)]
-    public class CodeTableInfoAttribute : Attribute, ICodeTableInfo
-    {
-        public int MappedId { get; set; }
-        public string MappedCode { get; set; }
-        public string Description { get; set; }
-    }
+    // (the Samples folders use Core's); same members and data as the other Samples folders, whose
+    // info types the project file compiles in from 004.
 
     [EnumInfoSpecification(InfoModeOptions.Static, typeof(CodeTableInfoAttribute), typeof(CodeTableInfoAttribute))]
     public enum CbiType
@@ -47,7 +32,10 @@ namespace com.galvenex.EnumMetadata.Samples
     {
         public int MappedId { get; set; }
         public string MappedCode { get; set; }
+        public string ShortName { get; set; }
+        public string LongName { get; set; }
         public string Description { get; set; }
+        public string Tag { get; set; }
     }
 
     [EnumInfoSpecification(InfoModeOptions.Static, typeof(CodeTableInfoAttribute), typeof(CodeTableInfo))]
@@ -55,30 +43,6 @@ namespace com.galvenex.EnumMetadata.Samples
     {
         [CodeTableInfo(MappedId = 1, MappedCode = "LO", Description = "Location")]
         LO = 1,
-    }
-
-    public interface IHelpTopicInfo
-    {
-        string Id { get; set; }
-        bool IsContentCrossCompany { get; set; }
-        string SkinName { get; set; }
-    }
-
-    [AttributeUsage(AttributeTargets.Field, AllowMultiple = false, Inherited = false)]
-    public class HelpTopicInfoAttribute : Attribute, IHelpTopicInfo
-    {
-        public HelpTopicInfoAttribute() { }
-
-        public HelpTopicInfoAttribute(string id, bool isContentCrossCompany, string skinName)
-        {
-            Id = id;
-            IsContentCrossCompany = isContentCrossCompany;
-            SkinName = skinName;
-        }
-
-        public string Id { get; set; }
-        public bool IsContentCrossCompany { get; set; }
-        public string SkinName { get; set; }
     }
 
     [EnumInfoSpecification(InfoModeOptions.Static, typeof(HelpTopicInfoAttribute), typeof(HelpTopicInfoAttribute))]
@@ -96,30 +60,6 @@ namespace com.galvenex.EnumMetadata.Samples
         ConstructionView = 5
     }
 
-    public interface ITrafficLightColorInfo
-    {
-        int Wavelength { get; set; }
-        string IntendedAction { get; set; }
-        bool IsColorBlind { get; set; }
-        int[] NTSBRegulations { get; set; }
-        SubData Example { get; set; }
-    }
-
-    public class TrafficLightColorInfo : ITrafficLightColorInfo
-    {
-        public int Wavelength { get; set; }
-        public string IntendedAction { get; set; }
-        public bool IsColorBlind { get; set; }
-        public int[] NTSBRegulations { get; set; }
-        public SubData Example { get; set; }
-    }
-
-    public class SubData
-    {
-        public int Id { get; set; }
-        public string Desc { get; set; }
-    }
-
     [EnumInfoSpecification(InfoModeOptions.Dynamic, typeof(EnumDynamicInfoAttribute), typeof(TrafficLightColorInfo))]
     public enum TrafficLightColor
     {
@@ -131,22 +71,6 @@ namespace com.galvenex.EnumMetadata.Samples
         Yellow = 2,
         [EnumDynamicInfo("{\"Wavelength\": 510, \"IntendedAction\":\"Proceed\", \"IsColorBlind\": true, \"NTSBRegulations\":[10,11,12], \"Example\": {\"Id\": 103, \"Desc\":\"Description for 103\"} }")]
         Green = 3,
-    }
-
-    public interface IClientStatusInfo
-    {
-        int Id { get; set; }
-        string Code { get; set; }
-        string Description { get; set; }
-        bool IsMapped { get; set; }
-    }
-
-    public class ClientStatusInfo : IClientStatusInfo
-    {
-        public int Id { get; set; }
-        public string Code { get; set; }
-        public string Description { get; set; }
-        public bool IsMapped { get; set; }
     }
 
     [EnumInfoSpecification(InfoModeOptions.Dynamic, typeof(EnumDynamicInfoAttribute), typeof(ClientStatusInfo))]
